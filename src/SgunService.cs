@@ -13,7 +13,7 @@ namespace WebService
     using Business.Business;
     using System.Configuration;
 
-    public class SgunService : ISgunServiceRest
+    public class SgunService : ISgunServiceRest, ISgunServiceSoap
     {
         public const string _serviceName = "SgunService";
         SgunServiceBusiness _business = new SgunServiceBusiness(false);

@@ -1,0 +1,9 @@
+namespace Business.Business
+{
+    public class AjusteDeDadosUsuario
+    {
+        public class SaveUsuarioAjusteDeDadosModel
+        {
+        }
+    }
+}
