@@ -78,6 +78,48 @@ namespace WebServiceBusiness
             return caminho;
         }
 
+        private static string HashSenha(string senha)
+        {
+            using (var sha = System.Security.Cryptography.SHA256.Create())
+            {
+                return Convert.ToBase64String(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(senha ?? "")));
+            }
+        }
+
+        private static EventoCategoriaPrazoModel PrecoVigente(int eventoId, int categoria)
+        {
+            return DataStore.List<EventoCategoriaPrazoModel>()
+                .Where(p => p.EventoId == eventoId && p.Categoria == categoria && p.Prazo >= DateTime.Today)
+                .OrderBy(p => p.Prazo)
+                .FirstOrDefault();
+        }
+
+        private static CupomModel CupomValido(string codigo, int eventoId, out string motivo)
+        {
+            var cupom = DataStore.List<CupomModel>().FirstOrDefault(c => string.Equals(c.Codigo, codigo, StringComparison.OrdinalIgnoreCase));
+            motivo = cupom == null ? "Cupom não encontrado!"
+                : DateTime.Now < cupom.DataInicio || DateTime.Now > cupom.DataFim ? "Cupom fora do período de validade!"
+                : cupom.Quantidade > 0 && cupom.Utilizados >= cupom.Quantidade ? "Cupom esgotado!"
+                : cupom.EventoId > 0 && eventoId > 0 && cupom.EventoId != eventoId ? "Cupom não vale para este evento!"
+                : null;
+            return motivo == null ? cupom : null;
+        }
+
+        private static CobrancaModel NovaCobranca(int usuarioId, decimal valor, string descricao, int inscricaoId, int anuidadeGeradaId)
+        {
+            return DataStore.Insert(new CobrancaModel
+            {
+                Token = Guid.NewGuid().ToString("N"),
+                UsuarioId = usuarioId,
+                Valor = valor,
+                Descricao = descricao,
+                InscricaoId = inscricaoId,
+                AnuidadeGeradaId = anuidadeGeradaId,
+                DataVencimento = DateTime.Today.AddDays(5),
+                Status = valor > 0 ? "Aberta" : "Paga"
+            });
+        }
+
         private void BaixarCobranca(int cobrancaId, decimal valor, DateTime data, string formaPagamento)
         {
             var cobranca = DataStore.Update<CobrancaModel>(cobrancaId, c =>
