@@ -61,9 +61,11 @@ namespace WebServiceBusiness
             using (var smtp = new SmtpClient())
             using (var mensagem = new MailMessage("nao-responda@sgun.org.br", para, assunto, corpo) { IsBodyHtml = true })
             {
-                if (smtp.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+                var configuracao = (System.Net.Configuration.SmtpSection)System.Configuration.ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+                if (configuracao.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
                 {
-                    smtp.PickupDirectoryLocation = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, smtp.PickupDirectoryLocation);
+                    smtp.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+                    smtp.PickupDirectoryLocation = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, configuracao.SpecifiedPickupDirectory.PickupDirectoryLocation);
                     Directory.CreateDirectory(smtp.PickupDirectoryLocation);
                 }
                 smtp.Send(mensagem);
