@@ -2,7 +2,7 @@ namespace Business.Business
 {
     public class AjusteDeDadosUsuario
     {
-        public class SaveUsuarioAjusteDeDadosModel
+        public class SaveUsuarioAjusteDeDadosModel : SgunModels.Models.UsuarioModel
         {
         }
     }

@@ -2,28 +2,45 @@ namespace WebServiceBusiness
 {
     using System;
     using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
     using Business.Business;
     using Data.Entities;
+    using Newtonsoft.Json;
     using SgunModels.Models;
     using SgunModels.Reports;
 
     public partial class SgunServiceBusiness
     {
+        private const string SemUsuario = "Usuário não encontrado!";
+
         #region PEC
 
         public string LoginPECWithCupom(LoginModel model)
         {
-            throw new NotImplementedException();
+            string motivo = null;
+            var usuario = AutenticarUsuario(model);
+            var cupom = usuario == null ? null : CupomValido(model.Cupom, 0, out motivo);
+            if (cupom == null)
+            {
+                return Erro(motivo ?? "Login ou senha inválidos!");
+            }
+            DataStore.Update<CupomModel>(cupom.Id, c => c.Utilizados++);
+            DataStore.Update<Usuario>(usuario.Id, u => u.Pec = true);
+            return Login(model);
         }
 
         public string LoginPEC(LoginModel model)
         {
-            throw new NotImplementedException();
+            var usuario = AutenticarUsuario(model);
+            return usuario != null && !usuario.Pec ? Erro("Usuário sem acesso ao PEC!") : Login(model);
         }
 
         public string AddUserPEC(NovoUsuarioPECModel model)
         {
-            throw new NotImplementedException();
+            model.Pec = true;
+            var usuario = UsuarioPorCpf(model.Cpf);
+            return usuario == null ? SaveUser(model, null) : AlterarUsuario(usuario.Id, u => u.Pec = true);
         }
         #endregion
 
@@ -31,157 +48,192 @@ namespace WebServiceBusiness
 
         public string SaveUserAtualizacaoSimplesForInscricao(AtualizacaoUserModel model)
         {
-            throw new NotImplementedException();
+            return AlterarDadosUsuario(model, false);
         }
 
         public string SaveUserAtualizacaoForInscricao(AtualizacaoUserModel model)
         {
-            throw new NotImplementedException();
+            return AlterarDadosUsuario(model, true);
         }
 
         public UsuarioModel GetUserLogged(UserCookieModel model)
         {
-            throw new NotImplementedException();
+            return ModeloUsuario(DataStore.List<Usuario>().FirstOrDefault(u => model.Token != null && u.Token == model.Token));
         }
 
         public UsuarioModel GetUserById(int model)
         {
-            throw new NotImplementedException();
+            return ModeloUsuario(DataStore.Get<Usuario>(model));
         }
 
         public UsuarioModel GetUserByCpf(string model)
         {
-            throw new NotImplementedException();
+            return ModeloUsuario(UsuarioPorCpf(model));
         }
 
         public UsuarioModel GetUserByLoginAndPass(LoginModel model)
         {
-            throw new NotImplementedException();
+            return ModeloUsuario(AutenticarUsuario(model));
         }
 
         public string SaveUser(AssociacaoModel model, string serverPath)
         {
-            throw new NotImplementedException();
+            if (UsuarioPorCpf(model.Cpf) != null || UsuarioPorLogin(model.Email) != null)
+            {
+                return Erro("CPF ou login já cadastrado!");
+            }
+            var usuario = Converter<Usuario>(model);
+            usuario.Login = model.Email;
+            usuario.Senha = HashSenha(model.Senha);
+            usuario.Guid = Guid.NewGuid();
+            usuario.DataCadastro = DateTime.Now;
+            usuario.Token = usuario.CodigoSenha = null;
+            DataStore.Insert(usuario);
+            return Sucesso("Usuário cadastrado com sucesso!");
         }
 
         public string GetAdressTickets(int userId)
         {
-            throw new NotImplementedException();
+            return DataStore.Get<Usuario>(userId) == null ? Erro(SemUsuario) : JsonConvert.SerializeObject(DataStore.List<EnderecoModel>().Where(e => e.UsuarioId == userId));
         }
 
         public string SaveUserAtualizacao(AtualizacaoUserModel model)
         {
-            throw new NotImplementedException();
+            return AlterarDadosUsuario(model, true, u => u.Atualizado = true);
         }
 
         public string GetUsuarioAjusteDeDadosById(int model)
         {
-            throw new NotImplementedException();
+            return UsuarioJson(GetUserById(model), SemUsuario);
         }
 
         public string SaveAjusteDeDadosUsuario(AjusteDeDadosUsuario.SaveUsuarioAjusteDeDadosModel model)
         {
-            throw new NotImplementedException();
+            return AlterarDadosUsuario(model, true, u => u.Cpf = model.Cpf);
         }
 
         public string UpdateUser(UsuarioUpdateModel model)
         {
-            throw new NotImplementedException();
+            return AlterarDadosUsuario(model, true, u =>
+            {
+                u.Cpf = model.Cpf;
+                u.Categoria = model.Categoria;
+                u.Tipo = model.Tipo;
+                u.Socio = model.Socio;
+            });
         }
 
         public string UpdatePerfilNavegacao(PerfilNavegacaoModel model)
         {
-            throw new NotImplementedException();
+            DataStore.Delete<PerfilNavegacaoModel>(p => p.UsuarioId == model.UsuarioId);
+            return IncluirContato(model, model.UsuarioId);
         }
 
         public List<PerfilNavegacaoModel> GetPerfilNavegacao(PerfilNavegacaoModel model)
         {
-            throw new NotImplementedException();
+            return DataStore.List<PerfilNavegacaoModel>().Where(p => p.UsuarioId == model.UsuarioId).ToList();
         }
 
         public string ChangePassword(ChangePasswordModel model)
         {
-            throw new NotImplementedException();
+            var usuario = AutenticarUsuario(model);
+            return usuario == null ? Erro("Login ou senha inválidos!") : NovaSenhaUsuario(usuario.Id, model.NovaSenha);
         }
 
         public string ChangePasswordWithCode(ChangePasswordWithCodeModel model)
         {
-            throw new NotImplementedException();
+            var usuario = UsuarioPorLogin(model.Login);
+            return usuario?.CodigoSenha == null || usuario.CodigoSenha != model.Codigo ? Erro("Código inválido!") : NovaSenhaUsuario(usuario.Id, model.NovaSenha);
         }
 
         public string SendEmailChangePassword(RecuperaSenhaModel model)
         {
-            throw new NotImplementedException();
+            var codigo = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var usuario = DataStore.Update<Usuario>(UsuarioPorLogin(model.Login)?.Id ?? 0, u => u.CodigoSenha = codigo);
+            if (usuario == null)
+            {
+                return Erro(SemUsuario);
+            }
+            EnviarEmail(usuario.Login, "Alteração de senha", "Seu c&oacute;digo para alterar a senha &eacute;: " + codigo);
+            return Sucesso("Código enviado por e-mail!");
         }
 
         public string FormacaoAdd(FormacaoAddModel model)
         {
-            throw new NotImplementedException();
+            return IncluirContato(model, model.UsuarioId);
         }
 
         public string FormacaoRemove(IEnumerable<int> model)
         {
-            throw new NotImplementedException();
+            return RemoverContatos<FormacaoAddModel>(f => model.Contains(f.Id));
         }
 
         public string FormacaoUpdate(FormacaoUpdateModel model)
         {
-            throw new NotImplementedException();
+            return SalvarContato<FormacaoAddModel>(model);
         }
 
         public string EnderecoAdd(EnderecoAddModel model)
         {
-            throw new NotImplementedException();
+            return IncluirContato<EnderecoModel>(model, model.UsuarioId);
         }
 
         public string SaveImagemPerfil(ImagemPerfilModel model, string serverPath)
         {
-            throw new NotImplementedException();
+            var conteudo = Convert.FromBase64String(model.Imagem.Substring(model.Imagem.IndexOf(',') + 1));
+            var nome = model.UsuarioId + Path.GetExtension(model.NomeArquivo);
+            if (DataStore.Update<Usuario>(model.UsuarioId, u => u.Imagem = nome) == null)
+            {
+                return Erro(SemUsuario);
+            }
+            GravarArquivo(Path.Combine(serverPath, "Arquivos", "ImagemPerfil"), nome, conteudo);
+            return Sucesso("Imagem salva com sucesso!");
         }
 
         public string GetImagemPerfil(int usuarioId, string serverPath)
         {
-            throw new NotImplementedException();
+            var imagem = DataStore.Get<Usuario>(usuarioId)?.Imagem;
+            return imagem == null ? Erro("Imagem não encontrada!") : serverPath + "/Arquivos/ImagemPerfil/" + imagem;
         }
 
         public string EnderecoRemove(IEnumerable<int> model)
         {
-            throw new NotImplementedException();
+            return RemoverContatos<EnderecoModel>(e => model.Contains(e.Id));
         }
 
         public string EnderecoUpdate(EnderecoUpdateModel model)
         {
-            throw new NotImplementedException();
+            return SalvarContato<EnderecoModel>(model);
         }
 
         public string TelefoneAdd(TelefoneAddModel model)
         {
-            throw new NotImplementedException();
+            return IncluirContato(model, model.UsuarioId);
         }
 
         public string TelefoneRemove(IEnumerable<int> model)
         {
-            throw new NotImplementedException();
+            return RemoverContatos<TelefoneAddModel>(t => model.Contains(t.Id));
         }
 
         public string TelefoneUpdate(TelefoneUpdateModel model)
         {
-            throw new NotImplementedException();
+            return SalvarContato<TelefoneAddModel>(model);
         }
 
         public string EmailAdd(EmailAddModel model)
         {
-            throw new NotImplementedException();
+            return IncluirContato(model, model.UsuarioId);
         }
 
         public string EmailRemove(IEnumerable<int> model)
         {
-            throw new NotImplementedException();
+            return RemoverContatos<EmailAddModel>(e => model.Contains(e.Id));
         }
 
         public string EmailUpdate(EmailUpdateModel model)
         {
-            throw new NotImplementedException();
+            return SalvarContato<EmailAddModel>(model);
         }
         #endregion
 
@@ -189,17 +241,19 @@ namespace WebServiceBusiness
 
         public string LoginByInscricaoIdOrCpf(string model)
         {
-            throw new NotImplementedException();
+            int id;
+            int.TryParse(model, out id);
+            return UsuarioJson(EntrarUsuario(DataStore.Get<Usuario>(DataStore.Get<InscricaoModel>(id)?.UsuarioId ?? 0) ?? UsuarioPorCpf(model)), SemUsuario);
         }
 
         public string Login(LoginModel model)
         {
-            throw new NotImplementedException();
+            return UsuarioJson(EntrarUsuario(AutenticarUsuario(model)), "Login ou senha inválidos!");
         }
 
         public string LoginOtherUserByCpf(string model)
         {
-            throw new NotImplementedException();
+            return UsuarioJson(EntrarUsuario(UsuarioPorCpf(model)), SemUsuario);
         }
         #endregion
 
@@ -207,85 +261,92 @@ namespace WebServiceBusiness
 
         public bool ExisteLogin(string model)
         {
-            throw new NotImplementedException();
+            return UsuarioPorLogin(model) != null;
         }
         #endregion
 
         public string SaveResidencia(InstituicaoResidenciaModel model)
         {
-            throw new NotImplementedException();
+            return AlterarUsuario(model.Id, u => u.InstituicaoResidencia = model.InstituicaoResidencia);
         }
 
         public string SetAtualizado(int idUsuario)
         {
-            throw new NotImplementedException();
+            return AlterarUsuario(idUsuario, u => u.Atualizado = true);
         }
 
         public string DeleteUsuario(int usuarioId)
         {
-            throw new NotImplementedException();
+            return DataStore.Delete<Usuario>(u => u.Id == usuarioId) > 0 ? Sucesso("Usuário excluído com sucesso!") : Erro(SemUsuario);
         }
 
         public string UpdateSocial(SgunModels.Models.AcaoSocial.UpdateSocialModel model)
         {
-            throw new NotImplementedException();
+            return UpdateUsuarioSocial(model);
         }
 
         public string UpdateLattes(SgunModels.Models.AcaoSocial.UpdateSocialModel model)
         {
-            throw new NotImplementedException();
+            return AlterarUsuario(model.Id, u => u.Lattes = model.Lattes);
         }
 
         public string GetPorcentagemPerfilUsuario(int model)
         {
-            throw new NotImplementedException();
+            var u = DataStore.Get<Usuario>(model);
+            var campos = u == null ? null : new object[] { u.Nome, u.Cpf, u.Email, u.Crm, u.DataNascimento, u.Imagem, u.Lattes, u.InstituicaoResidencia, u.Facebook, u.Endereco };
+            return campos == null ? Erro(SemUsuario) : (campos.Count(c => !string.IsNullOrEmpty(c?.ToString())) * 100 / campos.Length).ToString();
         }
 
         public UsuarioModel LoginGarnezoSite(LoginModel model)
         {
-            throw new NotImplementedException();
+            return EntrarUsuario(AutenticarUsuario(model));
         }
 
         public string GetUsuarioForProntMed(string usuarioLogin)
         {
-            throw new NotImplementedException();
+            return UsuarioJson(ModeloUsuario(UsuarioPorLogin(usuarioLogin)), SemUsuario);
         }
 
         public string ChangeLoginEmail(EmailUpdateModel model)
         {
-            throw new NotImplementedException();
+            return string.IsNullOrEmpty(model.Email) || (UsuarioPorLogin(model.Email)?.Id ?? model.UsuarioId) != model.UsuarioId ? Erro("E-mail inválido ou já em uso!") : AlterarUsuario(model.UsuarioId, u => u.Login = u.Email = model.Email);
         }
 
         public string ChangeCategoryEmail(EmailUpdateModel model)
         {
-            throw new NotImplementedException();
+            return DataStore.Update<EmailAddModel>(model.Id, e => e.Categoria = model.Categoria) == null ? Erro("E-mail não encontrado!") : Sucesso("Categoria alterada com sucesso!");
         }
 
         #region APC
 
         public string LoginAPC(LoginModel model)
         {
-            throw new NotImplementedException();
+            return Login(model);
         }
 
         public string GetUsuarioForApcById(int model)
         {
-            throw new NotImplementedException();
+            return UsuarioJson(GetUserById(model), SemUsuario);
         }
 
         public string GetUsuarioInformacoesPublicas(int model)
         {
-            throw new NotImplementedException();
+            var u = DataStore.Get<Usuario>(model);
+            return UsuarioJson(u == null ? null : new { u.Id, u.Nome, u.Crm, u.Imagem, u.Lattes, u.Facebook, u.Instagram }, SemUsuario);
         }
 
         public string UpdateUsuarioGeral(ApcUsuarioModel model)
         {
-            throw new NotImplementedException();
+            return AlterarDadosUsuario(model, true);
         }
 
         public string UpdateUsuarioSocial(ApcUsuarioModel model)
         {
-            throw new NotImplementedException();
+            return AlterarUsuario(model.Id, u =>
+            {
+                u.Facebook = model.Facebook;
+                u.Instagram = model.Instagram;
+            });
         }
         #endregion
 
@@ -293,7 +354,100 @@ namespace WebServiceBusiness
 
         public string AtualizaEnderecoUsuarios()
         {
-            throw new NotImplementedException();
+            var enderecos = DataStore.List<EnderecoModel>();
+            var total = DataStore.UpdateAll<Usuario>(u => true, u => u.Endereco = enderecos.Where(e => e.UsuarioId == u.Id).OrderByDescending(e => e.Principal).FirstOrDefault());
+            return Sucesso(total + " usuários atualizados!");
+        }
+        #endregion
+
+        #region Utilitarios
+
+        private static Usuario UsuarioPorLogin(string login)
+        {
+            return DataStore.List<Usuario>().FirstOrDefault(u => u.Login != null && u.Login.Equals(login, StringComparison.OrdinalIgnoreCase));
+        }
+
+        private static Usuario UsuarioPorCpf(string cpf)
+        {
+            return string.IsNullOrEmpty(cpf) ? null : DataStore.List<Usuario>().FirstOrDefault(u => u.Cpf == cpf || u.Login == cpf);
+        }
+
+        private static Usuario AutenticarUsuario(LoginModel model)
+        {
+            var usuario = UsuarioPorLogin(model.Login);
+            return usuario?.Senha == HashSenha(model.Senha) ? usuario : null;
+        }
+
+        private static UsuarioModel ModeloUsuario(Usuario usuario, string token = null)
+        {
+            var modelo = Converter<UsuarioModel>(usuario);
+            if (modelo != null)
+            {
+                modelo.Senha = modelo.CodigoSenha = null;
+                modelo.Token = token;
+            }
+            return modelo;
+        }
+
+        private static UsuarioModel EntrarUsuario(Usuario usuario)
+        {
+            var atual = DataStore.Update<Usuario>(usuario?.Id ?? 0, u => u.Token = u.Token ?? Guid.NewGuid().ToString("N"));
+            return ModeloUsuario(atual, atual?.Token);
+        }
+
+        private static string UsuarioJson(object dados, string erro)
+        {
+            return dados == null ? Erro(erro) : JsonConvert.SerializeObject(dados);
+        }
+
+        private static string AlterarUsuario(int id, Action<Usuario> alterar)
+        {
+            return DataStore.Update(id, alterar) == null ? Erro(SemUsuario) : Sucesso("Dados atualizados com sucesso!");
+        }
+
+        private static string AlterarDadosUsuario(Usuario model, bool completo, Action<Usuario> mais = null)
+        {
+            return AlterarUsuario(model.Id, u =>
+            {
+                u.Nome = model.Nome;
+                u.Email = model.Email;
+                if (completo)
+                {
+                    u.Crm = model.Crm;
+                    u.DataNascimento = model.DataNascimento;
+                }
+                mais?.Invoke(u);
+            });
+        }
+
+        private static string NovaSenhaUsuario(int id, string senha)
+        {
+            DataStore.Update<Usuario>(id, u =>
+            {
+                u.Senha = HashSenha(senha);
+                u.CodigoSenha = u.Token = null;
+            });
+            return Sucesso("Senha alterada com sucesso!");
+        }
+
+        private static string IncluirContato<T>(T linha, int usuarioId)
+        {
+            if (DataStore.Get<Usuario>(usuarioId) == null)
+            {
+                return Erro(SemUsuario);
+            }
+            DataStore.Insert(linha);
+            return Sucesso("Registro incluído com sucesso!");
+        }
+
+        private static string SalvarContato<T>(T linha)
+        {
+            return DataStore.Save(linha) ? Sucesso("Registro alterado com sucesso!") : Erro("Registro não encontrado!");
+        }
+
+        private static string RemoverContatos<T>(Func<T, bool> onde)
+        {
+            return DataStore.Delete(onde) > 0 ? Sucesso("Registros removidos com sucesso!") : Erro("Registro não encontrado!");
         }
         #endregion
     }
