@@ -2,6 +2,9 @@ namespace WebServiceBusiness
 {
     using System;
     using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using System.Text;
     using Business.Business;
     using Data.Entities;
     using SgunModels.Models;
@@ -13,47 +16,79 @@ namespace WebServiceBusiness
 
         public CobrancaManualEletronico SaveCobrancaManualEletronico(CobrancaManualEletronico model)
         {
-            throw new NotImplementedException();
+            model.CobrancaId = DataStore.Get<Usuario>(model.UsuarioId) == null ? 0 : NovaCobranca(model.UsuarioId, model.Valor, model.Descricao, 0, 0).Id;
+            return model.CobrancaId == 0 ? null : DataStore.Insert(model);
         }
 
         public bool UpdateCobrancaManualEletronico(CobrancaManualEletronico model)
         {
-            throw new NotImplementedException();
+            var m = DataStore.Update<CobrancaManualEletronico>(model.Id, x => x.Valor = model.Valor);
+            return m != null && DataStore.Update<CobrancaModel>(m.CobrancaId, c => c.Valor = model.Valor) != null;
         }
 
         public string GetBoletoResponsavelManualEletronico(BoletoManualSgun model)
         {
-            throw new NotImplementedException();
+            var c = DataStore.Update<CobrancaModel>(model.CobrancaId, x => x.NossoNumero = x.NossoNumero ?? x.Id.ToString("D11"));
+            return c == null ? Erro("Cobrança não encontrada!") : Documento("Boleto", $"{model.Nome} {model.Documento}<p>{c.Descricao}<p>Nosso número {c.NossoNumero}, vencimento {c.DataVencimento:dd/MM/yyyy}, valor {c.Valor - c.ValorPago:N2}");
         }
 
         public List<CobrancaModel> GetCobrancasManualEletronicoForUpdate()
         {
-            throw new NotImplementedException();
+            var ids = DataStore.List<CobrancaManualEletronico>().Select(m => m.CobrancaId).ToList();
+            return DataStore.List<CobrancaModel>().Where(c => ids.Contains(c.Id) && (c.Status == "Aberta" || c.Status == "Parcial")).ToList();
         }
 
+        // CNAB 400 do Bradesco: detalhe "1", nosso número 71-81, ocorrência 109-110 (06: liquidação), data 111-116, valor pago 254-266.
         public string ProcessArquivoDeRetorno(CnabSendModel model, string serverPath)
         {
-            throw new NotImplementedException();
+            byte[] conteudo;
+            try
+            {
+                conteudo = Convert.FromBase64String(model.Arquivo ?? "");
+            }
+            catch (FormatException)
+            {
+                return Erro("Arquivo inválido!");
+            }
+            GravarArquivo(Path.Combine(serverPath, "Arquivos", "Retorno"), DateTime.Now.Ticks + ".ret", conteudo);
+            var linhas = (from l in Encoding.ASCII.GetString(conteudo).Split('\n')
+                          where l.Length >= 400 && l[0] == '1' && l.Substring(108, 2) == "06"
+                          let n = l.Substring(70, 11).TrimStart('0')
+                          select n + ": " + (Baixar(DataStore.List<CobrancaModel>().FirstOrDefault(c => c.NossoNumero?.TrimStart('0') == n), decimal.Parse(l.Substring(253, 13)) / 100, DateTime.ParseExact(l.Substring(110, 6), "ddMMyy", null), "Boleto") ?? "baixada")).ToList();
+            DataStore.Insert(new CnabModel { Nome = model.Nome, Data = DateTime.Now, Linhas = linhas });
+            return Sucesso("Arquivo processado! " + string.Join(" ", linhas));
         }
 
         public ListModel<CnabModel> GetAllCnab(ListModelWithFilter<BuscaCnabModel> model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, DataStore.List<CnabModel>().Where(c => Contem(c.Nome, model.Search)));
         }
 
         public CnabModel GetCnabById(int model)
         {
-            throw new NotImplementedException();
+            return DataStore.Get<CnabModel>(model);
         }
 
         public string BaixaPagamentoParcial(BaixaAvulsaModel model)
         {
-            throw new NotImplementedException();
+            var erro = Baixar(DataStore.Get<CobrancaModel>(model.CobrancaId), model.Valor, model.Data, model.FormaPagamento);
+            return erro == null ? Sucesso("Pagamento registrado!") : Erro(erro);
         }
 
         public string BaixaPagamentos(int model)
         {
-            throw new NotImplementedException();
+            var c = DataStore.Get<CobrancaModel>(model);
+            return BaixaPagamentoParcial(new BaixaAvulsaModel { CobrancaId = model, Valor = c?.Valor - c?.ValorPago ?? 0 });
+        }
+
+        private string Baixar(CobrancaModel c, decimal valor, DateTime? data, string formaPagamento)
+        {
+            var erro = c == null ? "Cobrança não encontrada!" : c.Status == "Paga" || c.Status == "Cancelada" ? "Cobrança " + c.Status.ToLower() + "!" : null;
+            if (erro == null)
+            {
+                BaixarCobranca(c.Id, valor, data ?? DateTime.Now, formaPagamento ?? "Manual");
+            }
+            return erro;
         }
         #endregion
 
@@ -61,25 +96,26 @@ namespace WebServiceBusiness
 
         public string AddRecebivel(RecebivelModel model)
         {
-            throw new NotImplementedException();
+            return DataStore.Get<CobrancaModel>(model.CobrancaId) == null ? Erro("Cobrança não encontrada!") : Sucesso("Recebível " + DataStore.Insert(model).Id + " incluído!");
         }
 
         public string UpDateRecebivel(RecebivelModel model)
         {
-            throw new NotImplementedException();
+            return DataStore.Save(model) ? Sucesso("Recebível atualizado!") : Erro("O Id do recebível é inválido!");
         }
         #endregion
 
         public ValorCreditoInscricaoModel GetValorCreditoInscricao(ValorCreditoInscricaoModel model)
         {
-            throw new NotImplementedException();
+            var i = DataStore.Get<InscricaoModel>(model.InscricaoId);
+            return i == null ? null : new ValorCreditoInscricaoModel { InscricaoId = i.Id, Valor = i.Paga ? 0 : Math.Min(Credito(i.UsuarioId), i.Valor) };
         }
 
         #region InscricaoPresenca
 
         public bool ProcessRecebimentoBoletoOuCartao(ProcessarRecebimentoBoletoModel model)
         {
-            throw new NotImplementedException();
+            return Baixar(DataStore.Get<CobrancaModel>(model.CobrancaId), model.Valor, model.Data, model.FormaPagamento) == null;
         }
         #endregion
 
@@ -87,12 +123,23 @@ namespace WebServiceBusiness
 
         public string GenerateRecibo(ReciboModel model)
         {
-            throw new NotImplementedException();
+            return Recibo(DataStore.List<CobrancaModel>().Where(c => c.Id == model.CobrancaId));
         }
 
         public string GenerateRecibos(ReciboModel model)
         {
-            throw new NotImplementedException();
+            return Recibo(DataStore.List<CobrancaModel>().Where(c => c.UsuarioId == model.UsuarioId && c.DataPagamento >= model.DataInicio && c.DataPagamento < model.DataFim.AddDays(1)));
+        }
+
+        private static string Recibo(IEnumerable<CobrancaModel> cobrancas)
+        {
+            var p = cobrancas.Where(c => c.ValorPago > 0).ToList();
+            return p.Count == 0 ? Erro("Nenhuma cobrança paga!") : Documento("Recibo", $"Recebemos de {DataStore.Get<Usuario>(p[0].UsuarioId)?.Nome}:" + string.Concat(p.Select(c => $"<p>{c.Descricao} {c.DataPagamento:dd/MM/yyyy} {c.ValorPago:N2}")) + $"<p>Total {p.Sum(c => c.ValorPago):N2}");
+        }
+
+        private static string Documento(string titulo, string corpo)
+        {
+            return Publicar(titulo + "s", Guid.NewGuid().ToString("N") + ".html", c => File.WriteAllText(c, $"<meta charset=\"utf-8\"><h1>{titulo}</h1>{corpo}"));
         }
         #endregion
 
@@ -100,27 +147,36 @@ namespace WebServiceBusiness
 
         public ListModel<UsuarioCreditoUtilizadoModel> GetCreditosUtilizadosByUser(ListModelWithFilter<int> model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, Converter<List<UsuarioCreditoUtilizadoModel>>(DataStore.List<CreditoBaixaManual>().Where(c => c.UsuarioId == model.Filter)));
         }
 
         public UsuarioCreditoDisponivelModel GetCreditoDisponivelByUser(int model)
         {
-            throw new NotImplementedException();
+            return DataStore.Get<Usuario>(model) == null ? null : new UsuarioCreditoDisponivelModel { UsuarioId = model, Valor = Credito(model) };
         }
 
         public CobrancaUsuarioModel GetDadosCobrancaById(CobrancaUsuarioModel model)
         {
-            throw new NotImplementedException();
+            return Converter<CobrancaUsuarioModel>(DataStore.Get<CobrancaModel>(model.Id));
         }
 
         public string BaixaManualDeCredito(CreditoBaixaManual model)
         {
-            throw new NotImplementedException();
+            var c = DataStore.Get<CobrancaModel>(model.CobrancaId);
+            var erro = c != null && model.Valor > Credito(c.UsuarioId) ? "Crédito insuficiente!" : Baixar(c, model.Valor, null, "Crédito");
+            return erro == null ? Sucesso("Crédito utilizado! " + DataStore.Insert(new CreditoBaixaManual { UsuarioId = c.UsuarioId, CobrancaId = c.Id, Valor = model.Valor }).Id) : Erro(erro);
         }
 
         public string ZerarCreditos(ZerarCreditosModel model)
         {
-            throw new NotImplementedException();
+            var valor = Credito(model.UsuarioId);
+            return valor <= 0 ? Erro("Sem créditos!") : Sucesso("Créditos zerados! " + DataStore.Insert(new CreditoBaixaManual { UsuarioId = model.UsuarioId, Valor = valor }).Id);
+        }
+
+        private static decimal Credito(int usuarioId)
+        {
+            return DataStore.List<CobrancaModel>().Where(c => c.UsuarioId == usuarioId).Sum(c => c.Status == "Cancelada" ? c.ValorPago : Math.Max(0, c.ValorPago - c.Valor))
+                - DataStore.List<CreditoBaixaManual>().Where(c => c.UsuarioId == usuarioId).Sum(c => c.Valor);
         }
         #endregion
     }

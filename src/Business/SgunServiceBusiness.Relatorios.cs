@@ -2,7 +2,10 @@ namespace WebServiceBusiness
 {
     using System;
     using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
     using Business.Business;
+    using Business.Utils;
     using Data.Entities;
     using SgunModels.Models;
     using SgunModels.Reports;
@@ -13,88 +16,127 @@ namespace WebServiceBusiness
 
         public string GetTableCategoriasExcel(string serverPath, string host)
         {
-            throw new NotImplementedException();
+            Planilha.Gravar(Path.Combine(serverPath, "TabelaCategorias.xlsx"), DataStore.List<AnuidadeCategoriaPrazoModel>());
+            return "http://" + host + "TabelaCategorias.xlsx";
         }
         #endregion
 
         public EstatisticasModel GetEstatisticas()
         {
-            throw new NotImplementedException();
+            return new EstatisticasModel { Itens = DataStore.List<Usuario>().GroupBy(u => new { u.Categoria, u.Socio }).Select(g => new EstatisticaItemModel { Categoria = g.Key.Categoria, Status = g.Key.Socio ? "Sócio" : "Não sócio", Total = g.Count() }).ToList() };
         }
 
         public string GetRelMalaDireta(MalaDiretaModel model)
         {
-            throw new NotImplementedException();
+            return RelUsuarios(u => model.Categoria == 0 || u.Categoria == model.Categoria);
         }
 
         public string GetRelAdimplentes(RelatorioAdimplentesModel model)
         {
-            throw new NotImplementedException();
+            var pagos = DataStore.List<AnuidadeGeradaModel>().Where(a => a.Paga && a.Ano == model.Ano).Select(a => a.UsuarioId).ToList();
+            return RelUsuarios(u => u.Socio && pagos.Contains(u.Id));
         }
 
         public string GetRelPalestrantes(RelatorioParticipantesModel model)
         {
-            throw new NotImplementedException();
+            return RelInscritos(model.EventoId, x => x.u.Tipo == "Palestrante");
         }
 
         public string GetRelDoacoes(RelDoacoesModel model)
         {
-            throw new NotImplementedException();
+            return Relatorio(DataStore.List<SgunModels.Models.AcaoSocial.DoacaoModel>());
         }
 
         public string GetRelCertificados(RelatorioCertificadosModel model)
         {
-            throw new NotImplementedException();
+            return RelInscritos(model.EventoId, x => x.i.Presente);
         }
 
         public string GetRelCupons(CupomFiltroModel model)
         {
-            throw new NotImplementedException();
+            return Relatorio(DataStore.List<CupomModel>());
         }
 
         public string GetRelInscritos(RelatorioInscritosModel model)
         {
-            throw new NotImplementedException();
+            return RelInscritos(model.EventoId, x => true);
         }
 
         public string GetRelAcompanhantes(RelatorioInscritosModel model)
         {
-            throw new NotImplementedException();
+            return RelInscritos(model.EventoId, x => x.u.Tipo == "Acompanhante");
         }
 
         public string GetRelNaoInscritos(RelatorioInscritosModel model)
         {
-            throw new NotImplementedException();
+            var inscritos = Inscritos(model.EventoId).Select(x => x.u.Id).ToList();
+            return RelUsuarios(u => u.Socio && !inscritos.Contains(u.Id));
         }
 
         public string GetRelRepasseFebrasgo(MalaDiretaModel model)
         {
-            throw new NotImplementedException();
+            return Relatorio(DataStore.List<AnuidadeGeradaModel>().Where(a => a.Paga && a.Ano == model.Ano)
+                .Join(DataStore.List<Usuario>(), a => a.UsuarioId, u => u.Id, (a, u) => new { u.Nome, u.Cpf, u.Categoria, a.Ano, a.Valor, a.DataPagamento }));
         }
 
         public string GetRelControleInscricoes(RelControleInscricoesModel model)
         {
-            throw new NotImplementedException();
+            return Relatorio(PorCategoria(model.EventoId));
         }
 
         public string GetRelProblemasCadastrais(RelProblemasModel model)
         {
-            throw new NotImplementedException();
+            return RelUsuarios(u => u.Socio && new[] { u.Nome, u.Cpf, u.Email }.Any(string.IsNullOrEmpty));
         }
 
         public string GetRelFechamentoCaixa(RelatorioFechamentoCaixaModel model)
         {
-            throw new NotImplementedException();
+            var p = DataStore.List<PagamentoModel>().Where(x => x.Data >= model.DataInicio && x.Data < model.DataFim.AddDays(1)).ToList();
+            return Relatorio(p.Concat(p.GroupBy(x => "Total " + x.FormaPagamento).Concat(p.GroupBy(x => "Total")).Select(g => new PagamentoModel { Data = model.DataFim, FormaPagamento = g.Key, Valor = g.Sum(x => x.Valor) })));
         }
 
         public EstatisticasEventoModel GetEstatisticasByEvento(EstatisticasFilterModel model)
         {
-            throw new NotImplementedException();
+            return new EstatisticasEventoModel { Itens = PorCategoria(model.EventoId) };
         }
 
         public EstatisticasAnuidadeModel GetEstatisticasByAnuidade(EstatisticasFilterModel model)
         {
-            throw new NotImplementedException();
+            var g = DataStore.List<AnuidadeGeradaModel>().Where(a => a.AnuidadeId == model.AnuidadeId).ToList();
+            return new EstatisticasAnuidadeModel { Total = g.Count, Pagas = g.Count(a => a.Paga), Valor = g.Sum(a => a.Valor), ValorPago = g.Where(a => a.Paga).Sum(a => a.Valor) };
+        }
+
+        private static List<EstatisticaItemModel> PorCategoria(int eventoId)
+        {
+            return Inscritos(eventoId).GroupBy(x => x.u.Categoria).Select(g => new EstatisticaItemModel { Categoria = g.Key, Total = g.Count(), Pagas = g.Count(x => x.i.Paga), Presentes = g.Count(x => x.i.Presente) }).ToList();
+        }
+
+        private static string RelUsuarios(Func<Usuario, bool> onde)
+        {
+            return Relatorio(DataStore.List<Usuario>().Where(onde).Select(u => new { u.Nome, u.Cpf, u.Email, u.Categoria, u.Socio }));
+        }
+
+        private static string RelInscritos(int eventoId, Func<(InscricaoModel i, Usuario u), bool> onde)
+        {
+            return Relatorio(Inscritos(eventoId).Where(onde).Select(x => new { x.u.Nome, x.u.Cpf, x.u.Email, x.u.Categoria, x.i.Data, x.i.Valor, x.i.Paga, x.i.Presente }));
+        }
+
+        private static IEnumerable<(InscricaoModel i, Usuario u)> Inscritos(int eventoId)
+        {
+            return DataStore.List<InscricaoModel>().Where(i => i.EventoId == eventoId).Join(DataStore.List<Usuario>(), i => i.UsuarioId, u => u.Id, (i, u) => (i, u));
+        }
+
+        private static string Relatorio<T>(IEnumerable<T> linhas)
+        {
+            return Publicar("Relatorios", DateTime.Now.Ticks + ".xlsx", c => Planilha.Gravar(c, linhas));
+        }
+
+        private static string Publicar(string pasta, string nome, Action<string> gravar)
+        {
+            var caminho = System.Web.Hosting.HostingEnvironment.MapPath("~/Arquivos/" + pasta) ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Arquivos", pasta);
+            Directory.CreateDirectory(caminho);
+            gravar(Path.Combine(caminho, nome));
+            return "/Arquivos/" + pasta + "/" + nome;
         }
     }
 }

@@ -22,13 +22,25 @@ namespace Data.Entities
 
     public class CobrancaManualEletronico
     {
+        public int Id { get; set; }
+        public int UsuarioId { get; set; }
+        public int CobrancaId { get; set; }
+        public decimal Valor { get; set; }
+        public string Descricao { get; set; }
     }
 
     public class BoletoManualSgun
     {
+        public int CobrancaId { get; set; }
+        public string Nome { get; set; }
+        public string Documento { get; set; }
     }
 
     public class CreditoBaixaManual
     {
+        public int Id { get; set; }
+        public int UsuarioId { get; set; }
+        public int CobrancaId { get; set; }
+        public decimal Valor { get; set; }
     }
 }
