@@ -2,10 +2,13 @@ namespace WebServiceBusiness
 {
     using System;
     using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
     using Business.Business;
     using Data.Entities;
     using SgunModels.Models;
     using SgunModels.Reports;
+    using Stubs;
 
     public partial class SgunServiceBusiness
     {
@@ -13,17 +16,21 @@ namespace WebServiceBusiness
 
         public ListModel<ListaResidentePendenteModel> GetNaoAssociadosComPendencia(ListModel model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, NaoAssociados(model, "Pendente").Select(Converter<ListaResidentePendenteModel>));
         }
 
         public ListModel<UsuarioModel> GetNaoAssociadosSemDocumentacao(ListModel model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, NaoAssociados(model, null).Select(Converter<UsuarioModel>));
         }
 
         public string UpdateAssociado(AssociadoUpdateModel model)
         {
-            throw new NotImplementedException();
+            return AlterarUsuario(model.UsuarioId, u =>
+            {
+                u.AssociadosIds = model.AssociadosIds;
+                u.NaoAssociadosIds = model.NaoAssociadosIds;
+            });
         }
         #endregion
 
@@ -31,72 +38,82 @@ namespace WebServiceBusiness
 
         public AplicacaoModel GetAplicacaoById(int model)
         {
-            throw new NotImplementedException();
+            var aplicacao = DataStore.Get<AplicacaoModel>(model);
+            if (aplicacao != null)
+            {
+                aplicacao.Servicos = DataStore.List<AplicacaoServicoModel>().FindAll(s => s.AplicacaoId == model);
+            }
+            return aplicacao;
         }
 
         public RegionalModel GetRegionalById(int model)
         {
-            throw new NotImplementedException();
+            var regional = DataStore.Get<RegionalModel>(model);
+            if (regional != null)
+            {
+                regional.Cidades = DataStore.List<CidadeRegionalModel>().FindAll(c => c.RegionalId == model);
+            }
+            return regional;
         }
 
         public ListModel<RegionalModel> GetAllRegional(ListModel model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, GetListRegional().Where(r => Contem(r.Nome, model.Search)));
         }
 
         public List<RegionalModel> GetListRegional()
         {
-            throw new NotImplementedException();
+            return DataStore.List<RegionalModel>();
         }
 
         public ListModel<AplicacaoModel> GetAllAplicacoes(ListModel model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, GetListAplicacoes().Where(a => Contem(a.Nome, model.Search)));
         }
 
         public List<AplicacaoModel> GetListAplicacoes()
         {
-            throw new NotImplementedException();
+            return DataStore.List<AplicacaoModel>();
         }
 
         public List<ServicoModel> GetServicos()
         {
-            throw new NotImplementedException();
+            return GetAllServicos().FindAll(s => s.Ativo);
         }
 
         public List<ServicoModel> GetAllServicos()
         {
-            throw new NotImplementedException();
+            return DataStore.List<ServicoModel>();
         }
 
         public string SaveAplicacao(AplicacaoModel model)
         {
-            throw new NotImplementedException();
+            return Salvar(model);
         }
 
         public string SaveRegional(RegionalModel model)
         {
-            throw new NotImplementedException();
+            return Salvar(model);
         }
 
         public string CidadeRegionalRemove(int model)
         {
-            throw new NotImplementedException();
+            return Remover<CidadeRegionalModel>(c => c.Id == model);
         }
 
         public string SaveCidadeRegional(List<CidadeRegionalModel> model)
         {
-            throw new NotImplementedException();
+            return model.Any(c => DataStore.Get<RegionalModel>(c.RegionalId) == null) ? Erro("O Id da regional é inválido!") : Sucesso(model.Select(DataStore.Insert).Count() + " cidades salvas!");
         }
 
         public string SaveAplicacaoServico(List<AplicacaoServicoModel> model)
         {
-            throw new NotImplementedException();
+            return model.Any(s => DataStore.Get<AplicacaoModel>(s.AplicacaoId) == null) ? Erro("O Id da aplicação é inválido!") : Sucesso(model.Select(DataStore.Insert).Count() + " serviços salvos!");
         }
 
         public string RemoveAplicacaoServico(int model)
         {
-            throw new NotImplementedException();
+            return Remover<AplicacaoServicoModel>(s => s.Id == model);
         }
         #endregion
 
@@ -104,70 +121,72 @@ namespace WebServiceBusiness
 
         public List<AssociadoModel> GetAllAssociados()
         {
-            throw new NotImplementedException();
+            return DataStore.List<AssociadoModel>();
         }
 
         public AssociadosNaoAssociadosModel GetNaoAssociadosEAssociados()
         {
-            throw new NotImplementedException();
+            return new AssociadosNaoAssociadosModel { Associados = GetAllAssociados().FindAll(a => a.Ativo), NaoAssociados = GetAllNaoAssociados().FindAll(a => a.Ativo) };
         }
 
         public AssociadosNaoAssociadosModel GetCompleteListNaoAssociadosAndAssociados()
         {
-            throw new NotImplementedException();
+            return new AssociadosNaoAssociadosModel { Associados = GetAllAssociados(), NaoAssociados = GetAllNaoAssociados() };
         }
 
         public List<NaoAssociadoModel> GetAllNaoAssociados()
         {
-            throw new NotImplementedException();
+            return DataStore.List<NaoAssociadoModel>();
         }
 
         public List<RelUsuarioAssociadoModel> GetAssociadosByUsuario(int model)
         {
-            throw new NotImplementedException();
+            var ids = DataStore.Get<Usuario>(model)?.AssociadosIds;
+            return Converter<List<RelUsuarioAssociadoModel>>(GetAllAssociados().Where(a => ids?.Contains(a.Id) == true));
         }
 
         public List<RelNaoAssociadoModel> GetNaoAssociadosByUsuario(int model)
         {
-            throw new NotImplementedException();
+            var ids = DataStore.Get<Usuario>(model)?.NaoAssociadosIds;
+            return Converter<List<RelNaoAssociadoModel>>(GetAllNaoAssociados().Where(a => ids?.Contains(a.Id) == true));
         }
         #endregion
 
         public List<FaculdadeModel> GetAllFaculdade()
         {
-            throw new NotImplementedException();
+            return DataStore.List<FaculdadeModel>();
         }
 
         public string UpdateCargoUsuario(CargoUsuarioModel model)
         {
-            throw new NotImplementedException();
+            return model.CargoId > 0 && DataStore.Get<CargoModel>(model.CargoId) == null ? Erro("O Id do cargo é inválido!") : AlterarUsuario(model.UsuarioId, u => u.CargoId = model.CargoId);
         }
 
         public List<CargoModel> GetCargos()
         {
-            throw new NotImplementedException();
+            return DataStore.List<CargoModel>();
         }
 
         public List<UsuarioCargoModel> GetUsuariosCargo()
         {
-            throw new NotImplementedException();
+            return DataStore.List<Usuario>().Join(GetCargos(), u => u.CargoId, c => c.Id, (u, c) => new UsuarioCargoModel { UsuarioId = u.Id, Nome = u.Nome, CargoId = c.Id, Cargo = c.Nome }).ToList();
         }
 
         #region Faculdade
 
         public FaculdadeModel GetFaculdadeById(int model)
         {
-            throw new NotImplementedException();
+            return DataStore.Get<FaculdadeModel>(model);
         }
 
         public ListModel<FaculdadeModel> GetAllFaculdades(ListModel model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, GetAllFaculdade().Where(f => Contem(f.Nome, model.Search)));
         }
 
         public string SaveFaculdade(FaculdadeModel model)
         {
-            throw new NotImplementedException();
+            return Salvar(model);
         }
         #endregion
 
@@ -175,22 +194,24 @@ namespace WebServiceBusiness
 
         public ListModel<NotificacaoModel> GetAllNotificacoes(ListModelWithFilter<NotificacaoFiltroModel> model)
         {
-            throw new NotImplementedException();
+            var id = model.Filter?.UsuarioId ?? 0;
+            return Paginar(model, DataStore.List<NotificacaoModel>().Where(n => id == 0 || n.UsuarioId == id).OrderByDescending(n => n.Data));
         }
 
         public List<NotificacaoModel> GetLastNotificacoes(string model)
         {
-            throw new NotImplementedException();
+            var usuario = DataStore.List<Usuario>().Find(u => u.Guid.ToString() == model);
+            return DataStore.List<NotificacaoModel>().Where(n => n.UsuarioId == usuario?.Id).OrderByDescending(n => n.Data).Take(10).ToList();
         }
 
         public string ReadAllNotificacoes(LerNotificacaoModel model)
         {
-            throw new NotImplementedException();
+            return DataStore.UpdateAll<NotificacaoModel>(n => n.UsuarioId == model.UsuarioId, n => n.Lida = true) > 0 ? Sucesso("Notificações lidas!") : Erro("Nenhuma notificação!");
         }
 
         public string DeleteNotificacao(int model)
         {
-            throw new NotImplementedException();
+            return Remover<NotificacaoModel>(n => n.Id == model);
         }
         #endregion
 
@@ -198,17 +219,26 @@ namespace WebServiceBusiness
 
         public string UpdatePermissaoCalendario(UsuarioMobileModel model)
         {
-            throw new NotImplementedException();
+            return AlterarUsuario(model.UsuarioId, u => u.PermissaoCalendario = model.PermissaoCalendario);
         }
 
         public string SaveDeviceData(UsuarioMobileModel model)
         {
-            throw new NotImplementedException();
+            return AlterarUsuario(model.UsuarioId, u => u.DeviceToken = model.DeviceToken);
         }
 
         public string SendPushNotification(SendPushNotificationModel model)
         {
-            throw new NotImplementedException();
+            var usuarios = DataStore.List<Usuario>().FindAll(u => model.UsuariosIds.Contains(u.Id));
+            foreach (var u in usuarios)
+            {
+                DataStore.Insert(new NotificacaoModel { UsuarioId = u.Id, Texto = model.Texto, Data = DateTime.Now });
+                if (u.DeviceToken != null)
+                {
+                    PushNotification.Enviar(u.DeviceToken, model.Texto);
+                }
+            }
+            return usuarios.Count > 0 ? Sucesso("Notificação enviada!") : Erro("O Id do usuário é inválido!");
         }
         #endregion
 
@@ -216,7 +246,30 @@ namespace WebServiceBusiness
 
         public List<string> GetPaises()
         {
-            throw new NotImplementedException();
+            return File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + "/Dados/Paises.txt").ToList();
+        }
+        #endregion
+
+        #region Utilitarios
+
+        private static string Salvar<T>(T model) where T : ItemCadastroModel
+        {
+            return model.Id == 0 && DataStore.Insert(model) != null || DataStore.Save(model) ? Sucesso("Cadastro salvo!") : Erro("O Id é inválido!");
+        }
+
+        private static string Remover<T>(Func<T, bool> onde)
+        {
+            return DataStore.Delete(onde) > 0 ? Sucesso("Item removido!") : Erro("O Id é inválido!");
+        }
+
+        private static IEnumerable<Usuario> NaoAssociados(ListModel model, string situacao)
+        {
+            return DataStore.List<Usuario>().Where(u => u.NaoAssociadosIds?.Count > 0 && u.SituacaoDocumentoNaoAssociado == situacao && Contem(u.Nome, model.Search));
+        }
+
+        private static string AlterarUsuario(int usuarioId, Action<Usuario> alterar)
+        {
+            return DataStore.Update(usuarioId, alterar) == null ? Erro("O Id do usuário é inválido!") : Sucesso("Usuário atualizado!");
         }
         #endregion
     }
