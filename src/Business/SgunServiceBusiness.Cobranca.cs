@@ -2,9 +2,9 @@ namespace WebServiceBusiness
 {
     using System;
     using System.Collections.Generic;
+    using System.IO;
     using System.Linq;
     using System.Text;
-    using System.Web.Hosting;
     using Business.Business;
     using Data.Entities;
     using Newtonsoft.Json;
@@ -304,7 +304,7 @@ namespace WebServiceBusiness
             codigo = codigo.Insert(4, Dv(codigo, false) + "");
             Func<string, string> campo = s => (s + Dv(s, true)).Insert(5, ".") + " ";
             var nome = c.Token + ".html";
-            GravarArquivo(HostingEnvironment.MapPath("~/Arquivos/Boletos") ?? AppDomain.CurrentDomain.BaseDirectory + "/Arquivos/Boletos", nome, Encoding.UTF8.GetBytes(
+            GravarArquivo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Arquivos", "Boletos"), nome, Encoding.UTF8.GetBytes(
                 $"<meta charset=\"utf-8\"><p>{b.Nome} {b.Cnpj}<br>{DataStore.Get<Usuario>(c.UsuarioId)?.Nome}<br>{c.DataVencimento:dd/MM/yyyy} R$ {c.Valor - c.ValorPago:0.00} {c.NossoNumero}<br>"
                 + campo(codigo.Substring(0, 4) + livre.Substring(0, 5)) + campo(livre.Substring(5, 10)) + campo(livre.Substring(15)) + codigo[4] + " " + codigo.Substring(5, 14) + $"<br>{codigo}</p>"));
             return "/Arquivos/Boletos/" + nome;

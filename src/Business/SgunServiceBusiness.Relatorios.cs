@@ -133,7 +133,7 @@ namespace WebServiceBusiness
 
         private static string Publicar(string pasta, string nome, Action<string> gravar)
         {
-            var caminho = System.Web.Hosting.HostingEnvironment.MapPath("~/Arquivos/" + pasta) ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Arquivos", pasta);
+            var caminho = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Arquivos", pasta);
             Directory.CreateDirectory(caminho);
             gravar(Path.Combine(caminho, nome));
             return "/Arquivos/" + pasta + "/" + nome;
