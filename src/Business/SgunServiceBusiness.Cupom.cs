@@ -2,6 +2,7 @@ namespace WebServiceBusiness
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using Business.Business;
     using Data.Entities;
     using SgunModels.Models;
@@ -13,80 +14,111 @@ namespace WebServiceBusiness
 
         public string AddCupom(CupomAddModel model)
         {
-            throw new NotImplementedException();
+            model.Id = 0;
+            return SaveCupom(model);
         }
 
         public CupomModel GetCupomById(int model)
         {
-            throw new NotImplementedException();
+            return DataStore.Get<CupomModel>(model);
         }
 
         public CupomModel GetCupomByCode(string model)
         {
-            throw new NotImplementedException();
+            return DataStore.List<CupomModel>().FirstOrDefault(c => string.Equals(c.Codigo, model, StringComparison.OrdinalIgnoreCase));
         }
 
         public List<CupomModel> GetCupomByLote(CupomModel model)
         {
-            throw new NotImplementedException();
+            return Lista<CupomModel>(c => c.Lote == model.Lote);
         }
 
         public string SaveCupom(CupomModel model)
         {
-            throw new NotImplementedException();
+            var existente = GetCupomByCode(model.Codigo);
+            if (string.IsNullOrEmpty(model.Codigo) || existente != null && existente.Id != model.Id)
+            {
+                return Erro("O código do cupom está vazio ou já existe!");
+            }
+            Salvar<CupomModel>(model);
+            return Sucesso("Cupom salvo!");
         }
 
         public string SaveLoteCupom(CupomModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.UpdateAll<CupomModel>(c => c.Lote == model.Lote, c =>
+            {
+                c.EventoId = model.EventoId;
+                c.Desconto = model.Desconto;
+                c.DataInicio = model.DataInicio;
+                c.DataFim = model.DataFim;
+                c.Quantidade = model.Quantidade;
+            }) > 0);
         }
 
         public string GenerateLoteCupom(CupomModel model)
         {
-            throw new NotImplementedException();
+            model.Lote = model.Lote > 0 ? model.Lote : GetLastLoteCupom(new GelLastLoteCupomModel()).Lote + 1;
+            for (var i = 0; i < model.QuantidadeLote; i++)
+            {
+                model.Codigo = GenerateCodigoCupom();
+                DataStore.Insert(model);
+            }
+            return Resposta(model.QuantidadeLote > 0);
         }
 
         public string GenerateCodigoCupom()
         {
-            throw new NotImplementedException();
+            string codigo;
+            do
+            {
+                codigo = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            }
+            while (GetCupomByCode(codigo) != null);
+            return codigo;
         }
 
         public ListModel<CupomItemListModel> GetAllCupom(ListModelWithFilter<CupomFiltroModel> model)
         {
-            throw new NotImplementedException();
+            var filtro = model.Filter ?? new CupomFiltroModel();
+            return Paginar(model, Converter<List<CupomItemListModel>>(Lista<CupomModel>(c => Contem(c.Codigo, model.Search) && (filtro.EventoId == 0 || c.EventoId == filtro.EventoId) && (filtro.Lote == 0 || c.Lote == filtro.Lote))));
         }
 
         public string UpdateCupom(CupomModel model)
         {
-            throw new NotImplementedException();
+            return Existe<CupomModel>(model.Id) ? SaveCupom(model) : Erro("O Id do cupom é inválido!");
         }
 
         public string DeleteCupom(int model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Delete<CupomModel>(c => c.Id == model) > 0);
         }
 
         public List<Usuario> GetUsuariosCupom(int idCupom)
         {
-            throw new NotImplementedException();
+            var usuarios = GetListInscricaoByCodigoCupom(GetCupomById(idCupom)?.Codigo).Select(i => i.UsuarioId).ToList();
+            return Lista<Usuario>(u => usuarios.Contains(u.Id));
         }
         #endregion
 
         public List<InscricaoModel> GetListInscricaoByCodigoCupom(string model)
         {
-            throw new NotImplementedException();
+            return Lista<InscricaoModel>(i => !string.IsNullOrEmpty(model) && string.Equals(i.CodigoCupom, model, StringComparison.OrdinalIgnoreCase));
         }
 
         public LastLoteCupomModel GetLastLoteCupom(GelLastLoteCupomModel model)
         {
-            throw new NotImplementedException();
+            return new LastLoteCupomModel { Lote = Lista<CupomModel>(c => model.EventoId == 0 || c.EventoId == model.EventoId).Select(c => c.Lote).DefaultIfEmpty().Max() };
         }
 
         #region ValidaCupom
 
         public string ValidaCupom(ValidaCupomModel model)
         {
-            throw new NotImplementedException();
+            string motivo;
+            var cupom = CupomValido(model.Codigo, model.EventoId, out motivo);
+            motivo = cupom != null && GetListInscricaoByCodigoCupom(cupom.Codigo).Any(i => i.UsuarioId == model.UsuarioId) ? "Cupom já utilizado por este usuário!" : motivo;
+            return motivo == null ? Sucesso("Cupom válido! Desconto: " + cupom.Desconto.ToString("0.##")) : Erro(motivo);
         }
         #endregion
     }

@@ -2,6 +2,7 @@ namespace WebServiceBusiness
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using Business.Business;
     using Data.Entities;
     using SgunModels.Models;
@@ -11,109 +12,125 @@ namespace WebServiceBusiness
     {
         public BeneficiarioCartaoModel GetBeneficiarioCartaoByNumeroAfiliacao(int numeroAfiliacao)
         {
-            throw new NotImplementedException();
+            return DataStore.List<BeneficiarioCartaoModel>().FirstOrDefault(b => b.NumeroAfiliacao == numeroAfiliacao);
         }
 
         public string AddBeneficiarioCartao(BeneficiarioCartaoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Insert(model) != null);
         }
 
         public string AddBeneficiarioBoleto(BeneficiarioBoletoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Insert(model) != null);
         }
 
         public string UpdateBeneficiarioCartao(BeneficiarioCartaoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Save(model));
         }
 
         public string UpdateBeneficiarioBoleto(BeneficiarioBoletoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Save(model));
         }
 
         public BeneficiarioCartaoModel GetBeneficiarioCartaoById(int beneficiarioCartaoId)
         {
-            throw new NotImplementedException();
+            return DataStore.Get<BeneficiarioCartaoModel>(beneficiarioCartaoId);
         }
 
         public List<BeneficiarioCartaoModel> GetAllBeneficiarioCartao()
         {
-            throw new NotImplementedException();
+            return DataStore.List<BeneficiarioCartaoModel>();
         }
 
         public List<BeneficiarioBoletoModel> GetAllBeneficiarioBoleto()
         {
-            throw new NotImplementedException();
+            return DataStore.List<BeneficiarioBoletoModel>();
         }
 
         public BeneficiarioBoletoModel GetBeneficiarioById(int beneficiarioBoletoId)
         {
-            throw new NotImplementedException();
+            return DataStore.Get<BeneficiarioBoletoModel>(beneficiarioBoletoId);
         }
 
         public string AddBeneficiarioBoletoEvento(int eventoId, int beneficiarioBoletoId)
         {
-            throw new NotImplementedException();
+            return Vincular<BeneficiariosBoletoEventoModel, BeneficiarioBoletoModel>(eventoId, beneficiarioBoletoId, false);
         }
 
         public List<BeneficiariosCartaoEventoModel> GetBeneficiarioCartaoEventoByEventoId(int eventoId)
         {
-            throw new NotImplementedException();
+            return Lista<BeneficiariosCartaoEventoModel>(b => b.EventoId == eventoId);
         }
 
         public string AddBeneficiarioCartaoEvento(int eventoId, int beneficiarioCartaoId)
         {
-            throw new NotImplementedException();
+            return Vincular<BeneficiariosCartaoEventoModel, BeneficiarioCartaoModel>(eventoId, beneficiarioCartaoId, false);
         }
 
         public BeneficiariosEventoModel GetBeneficiariosEvento()
         {
-            throw new NotImplementedException();
+            return new BeneficiariosEventoModel { Boletos = DataStore.List<BeneficiariosBoletoEventoModel>(), Cartoes = DataStore.List<BeneficiariosCartaoEventoModel>() };
         }
 
         public List<EventoCategoriaPrazoModel> GetListEventoCategoriaPrazoByEventoId(int eventoId)
         {
-            throw new NotImplementedException();
+            return Lista<EventoCategoriaPrazoModel>(p => p.EventoId == eventoId).OrderBy(p => p.Prazo).ToList();
         }
 
         public AssociadosNaoAssociadosModel GetListEventoAssociadoNaoAssociadoByEventoId(int eventoId)
         {
-            throw new NotImplementedException();
+            return Converter<AssociadosNaoAssociadosModel>(GetListNaoAssociadosAndAssociadosByEvento(eventoId));
         }
 
         public EventoCategoriaPrazoModel GetCategoriaInscricaoToUsuarioInEvento(UsuarioAndEventoModel model)
         {
-            throw new NotImplementedException();
+            var usuario = DataStore.Get<Usuario>(model.UsuarioId);
+            return usuario == null ? null : PrecoVigente(model.EventoId, usuario.Categoria);
         }
 
         public string AddGroupEventoCategoriaPrazo(GroupEventoCategoriaPrazoAddModel model)
         {
-            throw new NotImplementedException();
+            return AddPrazos(model, model.Categorias);
         }
 
-        public string RemoveArquivo(int key, int value)
+        public string RemoveArquivo(int eventoId, int arquivoId)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Delete<ArquivoEventoModel>(a => a.Id == arquivoId && a.EventoId == eventoId) > 0);
         }
 
         public ListArquivosEventoModel GetArquivosByEventoId(int model)
         {
-            throw new NotImplementedException();
+            return new ListArquivosEventoModel { Arquivos = Lista<ArquivoEventoModel>(a => a.EventoId == model) };
         }
 
         public string DuplicateEvent(int model)
         {
-            throw new NotImplementedException();
+            var evento = DataStore.Get<EventoModel>(model);
+            if (evento == null)
+            {
+                return Erro("O Id do evento é inválido!");
+            }
+            evento.Nome += " (Cópia)";
+            DataStore.Insert(evento);
+            GetListEventoCategoriaPrazoByEventoId(model).ForEach(p =>
+            {
+                p.EventoId = evento.Id;
+                DataStore.Insert(p);
+            });
+            TrocarLocais(evento.Id, Locais(model));
+            return Sucesso("Evento duplicado!");
         }
 
         #region Associado
 
         public AssociadosNaoAssociadosEventoModel GetListNaoAssociadosAndAssociadosByEvento(int eventoId)
         {
-            throw new NotImplementedException();
+            var inscritos = Lista<InscricaoModel>(i => i.EventoId == eventoId).Select(i => i.UsuarioId).ToList();
+            var usuarios = Converter<List<UsuarioModel>>(Lista<Usuario>(u => inscritos.Contains(u.Id)));
+            return new AssociadosNaoAssociadosEventoModel { Associados = usuarios.Where(u => u.Socio).ToList(), NaoAssociados = usuarios.Where(u => !u.Socio).ToList() };
         }
         #endregion
 
@@ -121,47 +138,47 @@ namespace WebServiceBusiness
 
         public string AddEvento(EventoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Insert(model) != null);
         }
 
         public List<EventoModel> GetEventoByFilter(EventoFiltroModel filtro)
         {
-            throw new NotImplementedException();
+            return Lista<EventoModel>(e => Contem(e.Nome, filtro.Nome) && (filtro.AplicacaoId == 0 || e.AplicacaoId == filtro.AplicacaoId));
         }
 
         public EventoModel GetEventoById(int eventoId)
         {
-            throw new NotImplementedException();
+            return Evento(eventoId, true, true);
         }
 
         public EventoModel GetEventoByIdWithoutInscricao(int eventoId)
         {
-            throw new NotImplementedException();
+            return Evento(eventoId, false, true);
         }
 
         public EventoModel GetEventoByIdManualEletronico(int eventoId)
         {
-            throw new NotImplementedException();
+            return Evento(eventoId, false, false);
         }
 
         public string RemoveEnderecoEvento(int enderecoId)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Delete<EnderecoModel>(e => e.Id == enderecoId && e.EventoId > 0) > 0);
         }
 
         public string UpdateEvento(EventoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Save(model));
         }
 
         public string UpdateLocalEvento(LocalEventoAddModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(Existe<EventoModel>(model.EventoId) && Salvar<EnderecoModel>(model) != null);
         }
 
         public string UpdateMultiplosLocaisEvento(LocalEventoMultiploUpdateModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(Existe<EventoModel>(model.EventoId) && TrocarLocais(model.EventoId, model.Locais));
         }
         #endregion
 
@@ -169,22 +186,22 @@ namespace WebServiceBusiness
 
         public string AddEventoCategoriaPrazo(EventoCategoriaPrazoAddModel model)
         {
-            throw new NotImplementedException();
+            return AddPrazos(model, new[] { model.Categoria });
         }
 
         public string RemoveEventoCategoriaPrazo(IEnumerable<int> listIds)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Delete<EventoCategoriaPrazoModel>(p => listIds.Contains(p.Id)) > 0);
         }
 
         public ListModel<EventoCategoriaPrazoModel> GetAllEventoCategoriaPrazoByFilter(ListModelWithFilter<int> model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, GetListEventoCategoriaPrazoByEventoId(model.Filter));
         }
 
         public string UpdateEventoCategoriaPrazo(EventoCategoriaPrazoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Save(model));
         }
         #endregion
 
@@ -192,37 +209,42 @@ namespace WebServiceBusiness
 
         public string UpdateBeneficiariosEvento(int eventoId, int beneficiarioBoletoId, int beneficiarioCartaoId, int parcelas, int desconto)
         {
-            throw new NotImplementedException();
+            if (!Existe<BeneficiarioBoletoModel>(beneficiarioBoletoId) || !Existe<BeneficiarioCartaoModel>(beneficiarioCartaoId))
+            {
+                return Erro("O Id do beneficiário é inválido!");
+            }
+            Vincular<BeneficiariosBoletoEventoModel, BeneficiarioBoletoModel>(eventoId, beneficiarioBoletoId, true, parcelas, desconto);
+            return Vincular<BeneficiariosCartaoEventoModel, BeneficiarioCartaoModel>(eventoId, beneficiarioCartaoId, true, parcelas, desconto);
         }
 
         public string RemoveBeneficiarioBoletoEvento(IEnumerable<int> model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Delete<BeneficiariosBoletoEventoModel>(b => model.Contains(b.Id)) > 0);
         }
 
         public string RemoveBeneficiarioCartaoEvento(IEnumerable<int> model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Delete<BeneficiariosCartaoEventoModel>(b => model.Contains(b.Id)) > 0);
         }
 
         public string SaveBeneficiariosBoletoEvento(int eventoId, int beneficiarioBoletoId)
         {
-            throw new NotImplementedException();
+            return Vincular<BeneficiariosBoletoEventoModel, BeneficiarioBoletoModel>(eventoId, beneficiarioBoletoId, true);
         }
 
         public string SaveBeneficiariosCartaoEvento(int eventoId, int beneficiarioCartaoId)
         {
-            throw new NotImplementedException();
+            return Vincular<BeneficiariosCartaoEventoModel, BeneficiarioCartaoModel>(eventoId, beneficiarioCartaoId, true);
         }
 
         public string SaveBeneficiarioBoletoInscricaoStatus(int inscricaoId, int beneficiarioBoletoEventoId)
         {
-            throw new NotImplementedException();
+            return Resposta(Existe<BeneficiariosBoletoEventoModel>(beneficiarioBoletoEventoId) && DataStore.Update<InscricaoModel>(inscricaoId, i => i.BeneficiarioBoletoEventoId = beneficiarioBoletoEventoId) != null);
         }
 
         public string SaveBeneficiarioCartaoInscricaoStatus(int inscricaoId, int beneficiarioCartaoEventoId)
         {
-            throw new NotImplementedException();
+            return Resposta(Existe<BeneficiariosCartaoEventoModel>(beneficiarioCartaoEventoId) && DataStore.Update<InscricaoModel>(inscricaoId, i => i.BeneficiarioCartaoEventoId = beneficiarioCartaoEventoId) != null);
         }
         #endregion
 
@@ -230,22 +252,22 @@ namespace WebServiceBusiness
 
         public ListModel<EventoModel> GetAllEvento(ListModel model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, Lista<EventoModel>(e => Contem(e.Nome, model.Search)));
         }
 
         public List<EventoModel> GetListAllEventos()
         {
-            throw new NotImplementedException();
+            return DataStore.List<EventoModel>();
         }
 
         public List<EventoModel> GetListEventosParaInscricao()
         {
-            throw new NotImplementedException();
+            return Lista<EventoModel>(e => e.InscricoesAbertas && e.DataFim >= DateTime.Today);
         }
 
         public List<EventoModel> GetListEventos()
         {
-            throw new NotImplementedException();
+            return Lista<EventoModel>(e => e.DataFim >= DateTime.Today);
         }
         #endregion
 
@@ -253,7 +275,8 @@ namespace WebServiceBusiness
 
         public List<EventoModel> GetEventosPagosByUsuarioId(int idUsuario)
         {
-            throw new NotImplementedException();
+            var pagos = Lista<InscricaoModel>(i => i.UsuarioId == idUsuario && i.Paga).Select(i => i.EventoId).ToList();
+            return Lista<EventoModel>(e => pagos.Contains(e.Id));
         }
         #endregion
 
@@ -261,7 +284,7 @@ namespace WebServiceBusiness
 
         public string EditTrabalho(TrabalhoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Save(model));
         }
         #endregion
 
@@ -269,12 +292,12 @@ namespace WebServiceBusiness
 
         public List<EventoModel> GetAllCongressos()
         {
-            throw new NotImplementedException();
+            return Lista<EventoModel>(e => e.Congresso);
         }
 
         public List<EventoModel> GetAllEventsWithClasses()
         {
-            throw new NotImplementedException();
+            return Lista<EventoModel>(e => e.PossuiAulas);
         }
         #endregion
 
@@ -282,17 +305,25 @@ namespace WebServiceBusiness
 
         public List<ProdutoBrindeModel> GetListProdutoEvento()
         {
-            throw new NotImplementedException();
+            return DataStore.List<ProdutoBrindeModel>();
         }
 
         public string CpfBrinde(VerificaBrindeModel model)
         {
-            throw new NotImplementedException();
+            string erro;
+            return InscricaoBrinde(model, out erro) == null ? erro : Sucesso("CPF liberado para o brinde!");
         }
 
         public string Brinde(VerificaBrindeModel model)
         {
-            throw new NotImplementedException();
+            string erro;
+            var inscricao = InscricaoBrinde(model, out erro);
+            if (inscricao == null || !Existe<ProdutoBrindeModel>(model.ProdutoId))
+            {
+                return erro ?? Erro("O Id do produto é inválido!");
+            }
+            DataStore.Update<InscricaoModel>(inscricao.Id, i => i.ProdutoBrindeId = model.ProdutoId);
+            return Sucesso("Brinde registrado!");
         }
         #endregion
 
@@ -300,17 +331,33 @@ namespace WebServiceBusiness
 
         public EventoApcModel GetAPC(int model)
         {
-            throw new NotImplementedException();
+            var apc = Converter<EventoApcModel>(DataStore.Get<EventoModel>(model));
+            if (apc != null)
+            {
+                apc.Atividades = Lista<AtividadeApcModel>(a => a.EventoId == model);
+            }
+            return apc;
         }
 
         public List<ApcAtividadesInscricaoModel> GetAtividadesInscricaoAPC(EventoApcAtividadesModelFilter model)
         {
-            throw new NotImplementedException();
+            var inscricao = DataStore.List<InscricaoModel>().FirstOrDefault(i => i.UsuarioId == model.UsuarioId && i.EventoId == model.EventoId);
+            var feitas = Lista<ApcAtividadesInscricaoModel>(p => inscricao != null && p.InscricaoId == inscricao.Id).Select(p => p.AtividadeId).ToList();
+            return Lista<AtividadeApcModel>(a => a.EventoId == model.EventoId).Select(a => new ApcAtividadesInscricaoModel { AtividadeId = a.Id, InscricaoId = inscricao?.Id ?? 0, Nome = a.Nome, CheckIn = feitas.Contains(a.Id) }).ToList();
         }
 
         public string AddRemoveAtividadesInscricaoAPC(ApcAtividadesInscricaoModel model)
         {
-            throw new NotImplementedException();
+            if (!Existe<AtividadeApcModel>(model.AtividadeId) || !Existe<InscricaoModel>(model.InscricaoId))
+            {
+                return Erro("Atividade ou inscrição inválida!");
+            }
+            if (DataStore.Delete<ApcAtividadesInscricaoModel>(p => p.AtividadeId == model.AtividadeId && p.InscricaoId == model.InscricaoId) > 0)
+            {
+                return Sucesso("Inscrito removido da atividade!");
+            }
+            DataStore.Insert(new ApcAtividadesInscricaoModel { AtividadeId = model.AtividadeId, InscricaoId = model.InscricaoId });
+            return Sucesso("Inscrito incluído na atividade!");
         }
         #endregion
 
@@ -318,13 +365,86 @@ namespace WebServiceBusiness
 
         public ListModel<TrabalhoModel> GetAllTrabalhosByEvento(ListModelWithFilter<int> model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, Lista<TrabalhoModel>(t => t.EventoId == model.Filter && Contem(t.Titulo + t.Autores, model.Search)));
         }
 
         public string UpdateTrabalhosCientificos(List<TrabalhoModel> model)
         {
-            throw new NotImplementedException();
+            model.ForEach(t => Salvar(t));
+            return Sucesso("Trabalhos salvos!");
         }
         #endregion
+
+        private static string Resposta(bool ok)
+        {
+            return ok ? Sucesso("Operação realizada com sucesso!") : Erro("Id inválido ou dados incompletos!");
+        }
+
+        private static T Salvar<T>(T linha)
+        {
+            return DataStore.Save(linha) ? linha : DataStore.Insert(linha);
+        }
+
+        private static bool Existe<T>(int id) where T : class
+        {
+            return DataStore.Get<T>(id) != null;
+        }
+
+        private static List<T> Lista<T>(Func<T, bool> onde)
+        {
+            return DataStore.List<T>().Where(onde).ToList();
+        }
+
+        private static List<EnderecoModel> Locais(int eventoId)
+        {
+            return Lista<EnderecoModel>(e => e.EventoId == eventoId);
+        }
+
+        private static bool TrocarLocais(int eventoId, IEnumerable<EnderecoModel> locais)
+        {
+            DataStore.Delete<EnderecoModel>(e => e.EventoId == eventoId);
+            foreach (var local in locais)
+            {
+                local.EventoId = eventoId;
+                DataStore.Insert(local);
+            }
+            return true;
+        }
+
+        private EventoModel Evento(int eventoId, bool inscricoes, bool locais)
+        {
+            var evento = DataStore.Get<EventoModel>(eventoId);
+            if (evento != null)
+            {
+                evento.Prazos = GetListEventoCategoriaPrazoByEventoId(eventoId);
+                evento.Locais = locais ? Locais(eventoId) : null;
+                evento.Inscricoes = inscricoes ? Lista<InscricaoModel>(i => i.EventoId == eventoId) : null;
+            }
+            return evento;
+        }
+
+        private static string AddPrazos(EventoCategoriaPrazoModel model, IEnumerable<int> categorias)
+        {
+            return Resposta(Existe<EventoModel>(model.EventoId) && categorias.Select(c => DataStore.Insert(new EventoCategoriaPrazoModel { EventoId = model.EventoId, Categoria = c, Prazo = model.Prazo, Valor = model.Valor })).ToList().Count > 0);
+        }
+
+        private static InscricaoModel InscricaoBrinde(VerificaBrindeModel model, out string erro)
+        {
+            var usuario = DataStore.List<Usuario>().FirstOrDefault(u => u.Cpf == model.Cpf);
+            var inscricao = DataStore.List<InscricaoModel>().FirstOrDefault(i => usuario != null && i.UsuarioId == usuario.Id && i.EventoId == model.EventoId);
+            erro = inscricao == null ? Erro("CPF sem inscrição no evento!") : inscricao.ProdutoBrindeId > 0 ? Erro("O brinde já foi retirado!") : null;
+            return erro == null ? inscricao : null;
+        }
+
+        private static string Vincular<TVinculo, TBeneficiario>(int eventoId, int beneficiarioId, bool substituir, int parcelas = 0, int desconto = 0) where TVinculo : BeneficiariosBoletoEventoModel, new() where TBeneficiario : class
+        {
+            if (!Existe<EventoModel>(eventoId) || !Existe<TBeneficiario>(beneficiarioId))
+            {
+                return Erro("Evento ou beneficiário inválido!");
+            }
+            DataStore.Delete<TVinculo>(v => substituir && v.EventoId == eventoId);
+            DataStore.Insert(new TVinculo { EventoId = eventoId, BeneficiarioId = beneficiarioId, Parcelas = parcelas, Desconto = desconto });
+            return Sucesso("Beneficiário vinculado ao evento!");
+        }
     }
 }
