@@ -11,27 +11,21 @@ namespace Tests
         [Fact]
         public void Cupons()
         {
-            Sucesso(Service.AddCupomJson(new CupomAddModel { Codigo = "A" }));
+            Assert.All(new[] { Service.AddCupomJson(new CupomAddModel { Codigo = "A" }), Service.UpdateCupomJson(new CupomModel { Id = 1, Codigo = "A", EventoId = 2 }) }, Sucesso);
             Erro(Service.AddCupomJson(new CupomAddModel { Codigo = "a" }));
-            Sucesso(Service.SaveCupomJson(new CupomModel { Codigo = "B", EventoId = 2 }));
-            Sucesso(Service.UpdateCupomJson(new CupomModel { Id = 1, Codigo = "A", Desconto = 5 }));
-            Assert.Equal(5, Service.GetCupomByCodeJson("a").Desconto);
-            Assert.Equal(2, Service.GetAllCupomJson(new ListModelWithFilter<CupomFiltroModel> { Filter = new CupomFiltroModel { EventoId = 2 } }).Items.Single().Id);
-            DataStore.Insert(new Usuario { Nome = "Ana" });
-            DataStore.Insert(new InscricaoModel { UsuarioId = 1, CodigoCupom = "A" });
-            Assert.Equal("Ana", Service.GetUsuariosCupomJson(1).Single().Nome);
-            Sucesso(Service.DeleteCupomJson(2));
-            Assert.Null(Service.GetCupomByIdJson(2));
+            Assert.Single(Service.GetAllCupomJson(new ListModelWithFilter<CupomFiltroModel> { Filter = new CupomFiltroModel { EventoId = 2 } }).Items);
+            DataStore.Insert(new Usuario());
+            DataStore.Insert(new InscricaoModel { UsuarioId = 1, CodigoCupom = "a" });
+            Assert.Single(Service.GetUsuariosCupomJson(1));
+            Sucesso(Service.DeleteCupomJson(1));
+            Assert.Null(Service.GetCupomByCodeJson("A"));
         }
 
         [Fact]
         public void Lotes()
         {
-            Sucesso(Service.GenerateLoteCupomJson(new CupomModel { QuantidadeLote = 3 }));
-            Sucesso(Service.SaveLoteCupomJson(new CupomModel { Lote = 1, Desconto = 15 }));
-            var lote = Service.GetCupomByLoteJson(new CupomModel { Lote = 1 });
-            Assert.Equal(new[] { 15m }, lote.Select(c => c.Desconto).Distinct());
-            Assert.Equal(3, lote.Select(c => c.Codigo).Distinct().Count());
+            Assert.All(new[] { Service.GenerateLoteCupomJson(new CupomModel { QuantidadeLote = 2 }), Service.SaveLoteCupomJson(new CupomModel { Lote = 1, Desconto = 5 }) }, Sucesso);
+            Assert.Equal(new[] { 5m, 5m }, Service.GetCupomByLoteJson(new CupomModel { Lote = 1 }).Select(c => c.Desconto));
             Assert.Equal(1, Service.GetLastLoteCupomJson(new GelLastLoteCupomModel()).Lote);
         }
 

@@ -36,12 +36,7 @@ namespace WebServiceBusiness
         public string SaveCupom(CupomModel model)
         {
             var existente = GetCupomByCode(model.Codigo);
-            if (string.IsNullOrEmpty(model.Codigo) || existente != null && existente.Id != model.Id)
-            {
-                return Erro("O código do cupom está vazio ou já existe!");
-            }
-            Salvar<CupomModel>(model);
-            return Sucesso("Cupom salvo!");
+            return string.IsNullOrEmpty(model.Codigo) || existente != null && existente.Id != model.Id ? Erro("O código do cupom está vazio ou já existe!") : Resposta(Salvar<CupomModel>(model) != null);
         }
 
         public string SaveLoteCupom(CupomModel model)
@@ -52,7 +47,6 @@ namespace WebServiceBusiness
                 c.Desconto = model.Desconto;
                 c.DataInicio = model.DataInicio;
                 c.DataFim = model.DataFim;
-                c.Quantidade = model.Quantidade;
             }) > 0);
         }
 

@@ -57,7 +57,7 @@ namespace WebServiceBusiness
 
         public string AddBeneficiarioBoletoEvento(int eventoId, int beneficiarioBoletoId)
         {
-            return Vincular<BeneficiariosBoletoEventoModel, BeneficiarioBoletoModel>(eventoId, beneficiarioBoletoId, false);
+            return Resposta(Vincular<BeneficiariosBoletoEventoModel, BeneficiarioBoletoModel>(eventoId, beneficiarioBoletoId, false));
         }
 
         public List<BeneficiariosCartaoEventoModel> GetBeneficiarioCartaoEventoByEventoId(int eventoId)
@@ -67,7 +67,7 @@ namespace WebServiceBusiness
 
         public string AddBeneficiarioCartaoEvento(int eventoId, int beneficiarioCartaoId)
         {
-            return Vincular<BeneficiariosCartaoEventoModel, BeneficiarioCartaoModel>(eventoId, beneficiarioCartaoId, false);
+            return Resposta(Vincular<BeneficiariosCartaoEventoModel, BeneficiarioCartaoModel>(eventoId, beneficiarioCartaoId, false));
         }
 
         public BeneficiariosEventoModel GetBeneficiariosEvento()
@@ -109,19 +109,7 @@ namespace WebServiceBusiness
         public string DuplicateEvent(int model)
         {
             var evento = DataStore.Get<EventoModel>(model);
-            if (evento == null)
-            {
-                return Erro("O Id do evento é inválido!");
-            }
-            evento.Nome += " (Cópia)";
-            DataStore.Insert(evento);
-            GetListEventoCategoriaPrazoByEventoId(model).ForEach(p =>
-            {
-                p.EventoId = evento.Id;
-                DataStore.Insert(p);
-            });
-            TrocarLocais(evento.Id, Locais(model));
-            return Sucesso("Evento duplicado!");
+            return Resposta(evento != null && Copiar(new[] { evento }, e => e.Nome += " (Cópia)") && Copiar(GetListEventoCategoriaPrazoByEventoId(model), p => p.EventoId = evento.Id) && Copiar(Locais(model), l => l.EventoId = evento.Id));
         }
 
         #region Associado
@@ -178,7 +166,7 @@ namespace WebServiceBusiness
 
         public string UpdateMultiplosLocaisEvento(LocalEventoMultiploUpdateModel model)
         {
-            return Resposta(Existe<EventoModel>(model.EventoId) && TrocarLocais(model.EventoId, model.Locais));
+            return Resposta(Existe<EventoModel>(model.EventoId) && DataStore.Delete<EnderecoModel>(e => e.EventoId == model.EventoId) >= 0 && Copiar(model.Locais, l => l.EventoId = model.EventoId));
         }
         #endregion
 
@@ -209,12 +197,7 @@ namespace WebServiceBusiness
 
         public string UpdateBeneficiariosEvento(int eventoId, int beneficiarioBoletoId, int beneficiarioCartaoId, int parcelas, int desconto)
         {
-            if (!Existe<BeneficiarioBoletoModel>(beneficiarioBoletoId) || !Existe<BeneficiarioCartaoModel>(beneficiarioCartaoId))
-            {
-                return Erro("O Id do beneficiário é inválido!");
-            }
-            Vincular<BeneficiariosBoletoEventoModel, BeneficiarioBoletoModel>(eventoId, beneficiarioBoletoId, true, parcelas, desconto);
-            return Vincular<BeneficiariosCartaoEventoModel, BeneficiarioCartaoModel>(eventoId, beneficiarioCartaoId, true, parcelas, desconto);
+            return Resposta(Existe<BeneficiarioCartaoModel>(beneficiarioCartaoId) && Vincular<BeneficiariosBoletoEventoModel, BeneficiarioBoletoModel>(eventoId, beneficiarioBoletoId, true, parcelas, desconto) && Vincular<BeneficiariosCartaoEventoModel, BeneficiarioCartaoModel>(eventoId, beneficiarioCartaoId, true, parcelas, desconto));
         }
 
         public string RemoveBeneficiarioBoletoEvento(IEnumerable<int> model)
@@ -229,12 +212,12 @@ namespace WebServiceBusiness
 
         public string SaveBeneficiariosBoletoEvento(int eventoId, int beneficiarioBoletoId)
         {
-            return Vincular<BeneficiariosBoletoEventoModel, BeneficiarioBoletoModel>(eventoId, beneficiarioBoletoId, true);
+            return Resposta(Vincular<BeneficiariosBoletoEventoModel, BeneficiarioBoletoModel>(eventoId, beneficiarioBoletoId, true));
         }
 
         public string SaveBeneficiariosCartaoEvento(int eventoId, int beneficiarioCartaoId)
         {
-            return Vincular<BeneficiariosCartaoEventoModel, BeneficiarioCartaoModel>(eventoId, beneficiarioCartaoId, true);
+            return Resposta(Vincular<BeneficiariosCartaoEventoModel, BeneficiarioCartaoModel>(eventoId, beneficiarioCartaoId, true));
         }
 
         public string SaveBeneficiarioBoletoInscricaoStatus(int inscricaoId, int beneficiarioBoletoEventoId)
@@ -310,20 +293,13 @@ namespace WebServiceBusiness
 
         public string CpfBrinde(VerificaBrindeModel model)
         {
-            string erro;
-            return InscricaoBrinde(model, out erro) == null ? erro : Sucesso("CPF liberado para o brinde!");
+            return InscricaoBrinde(model) == null ? Erro("CPF sem inscrição no evento ou brinde já retirado!") : Sucesso("CPF liberado para o brinde!");
         }
 
         public string Brinde(VerificaBrindeModel model)
         {
-            string erro;
-            var inscricao = InscricaoBrinde(model, out erro);
-            if (inscricao == null || !Existe<ProdutoBrindeModel>(model.ProdutoId))
-            {
-                return erro ?? Erro("O Id do produto é inválido!");
-            }
-            DataStore.Update<InscricaoModel>(inscricao.Id, i => i.ProdutoBrindeId = model.ProdutoId);
-            return Sucesso("Brinde registrado!");
+            var inscricao = InscricaoBrinde(model);
+            return Resposta(inscricao != null && Existe<ProdutoBrindeModel>(model.ProdutoId) && DataStore.Update<InscricaoModel>(inscricao.Id, i => i.ProdutoBrindeId = model.ProdutoId) != null);
         }
         #endregion
 
@@ -341,23 +317,14 @@ namespace WebServiceBusiness
 
         public List<ApcAtividadesInscricaoModel> GetAtividadesInscricaoAPC(EventoApcAtividadesModelFilter model)
         {
-            var inscricao = DataStore.List<InscricaoModel>().FirstOrDefault(i => i.UsuarioId == model.UsuarioId && i.EventoId == model.EventoId);
-            var feitas = Lista<ApcAtividadesInscricaoModel>(p => inscricao != null && p.InscricaoId == inscricao.Id).Select(p => p.AtividadeId).ToList();
-            return Lista<AtividadeApcModel>(a => a.EventoId == model.EventoId).Select(a => new ApcAtividadesInscricaoModel { AtividadeId = a.Id, InscricaoId = inscricao?.Id ?? 0, Nome = a.Nome, CheckIn = feitas.Contains(a.Id) }).ToList();
+            var inscricao = Lista<InscricaoModel>(i => i.UsuarioId == model.UsuarioId && i.EventoId == model.EventoId).FirstOrDefault() ?? new InscricaoModel();
+            var feitas = Lista<ApcAtividadesInscricaoModel>(p => p.InscricaoId == inscricao.Id).Select(p => p.AtividadeId).ToList();
+            return Lista<AtividadeApcModel>(a => a.EventoId == model.EventoId).Select(a => new ApcAtividadesInscricaoModel { AtividadeId = a.Id, InscricaoId = inscricao.Id, Nome = a.Nome, CheckIn = feitas.Contains(a.Id) }).ToList();
         }
 
         public string AddRemoveAtividadesInscricaoAPC(ApcAtividadesInscricaoModel model)
         {
-            if (!Existe<AtividadeApcModel>(model.AtividadeId) || !Existe<InscricaoModel>(model.InscricaoId))
-            {
-                return Erro("Atividade ou inscrição inválida!");
-            }
-            if (DataStore.Delete<ApcAtividadesInscricaoModel>(p => p.AtividadeId == model.AtividadeId && p.InscricaoId == model.InscricaoId) > 0)
-            {
-                return Sucesso("Inscrito removido da atividade!");
-            }
-            DataStore.Insert(new ApcAtividadesInscricaoModel { AtividadeId = model.AtividadeId, InscricaoId = model.InscricaoId });
-            return Sucesso("Inscrito incluído na atividade!");
+            return Resposta(Existe<AtividadeApcModel>(model.AtividadeId) && Existe<InscricaoModel>(model.InscricaoId) && (DataStore.Delete<ApcAtividadesInscricaoModel>(p => p.AtividadeId == model.AtividadeId && p.InscricaoId == model.InscricaoId) > 0 || DataStore.Insert(model) != null));
         }
         #endregion
 
@@ -400,13 +367,12 @@ namespace WebServiceBusiness
             return Lista<EnderecoModel>(e => e.EventoId == eventoId);
         }
 
-        private static bool TrocarLocais(int eventoId, IEnumerable<EnderecoModel> locais)
+        private static bool Copiar<T>(IEnumerable<T> linhas, Action<T> alterar)
         {
-            DataStore.Delete<EnderecoModel>(e => e.EventoId == eventoId);
-            foreach (var local in locais)
+            foreach (var linha in linhas)
             {
-                local.EventoId = eventoId;
-                DataStore.Insert(local);
+                alterar(linha);
+                DataStore.Insert(linha);
             }
             return true;
         }
@@ -428,23 +394,15 @@ namespace WebServiceBusiness
             return Resposta(Existe<EventoModel>(model.EventoId) && categorias.Select(c => DataStore.Insert(new EventoCategoriaPrazoModel { EventoId = model.EventoId, Categoria = c, Prazo = model.Prazo, Valor = model.Valor })).ToList().Count > 0);
         }
 
-        private static InscricaoModel InscricaoBrinde(VerificaBrindeModel model, out string erro)
+        private static InscricaoModel InscricaoBrinde(VerificaBrindeModel model)
         {
-            var usuario = DataStore.List<Usuario>().FirstOrDefault(u => u.Cpf == model.Cpf);
-            var inscricao = DataStore.List<InscricaoModel>().FirstOrDefault(i => usuario != null && i.UsuarioId == usuario.Id && i.EventoId == model.EventoId);
-            erro = inscricao == null ? Erro("CPF sem inscrição no evento!") : inscricao.ProdutoBrindeId > 0 ? Erro("O brinde já foi retirado!") : null;
-            return erro == null ? inscricao : null;
+            var usuario = Lista<Usuario>(u => u.Cpf == model.Cpf).FirstOrDefault();
+            return Lista<InscricaoModel>(i => i.UsuarioId == usuario?.Id && i.EventoId == model.EventoId && i.ProdutoBrindeId == 0).FirstOrDefault();
         }
 
-        private static string Vincular<TVinculo, TBeneficiario>(int eventoId, int beneficiarioId, bool substituir, int parcelas = 0, int desconto = 0) where TVinculo : BeneficiariosBoletoEventoModel, new() where TBeneficiario : class
+        private static bool Vincular<TVinculo, TBeneficiario>(int eventoId, int beneficiarioId, bool substituir, int parcelas = 0, int desconto = 0) where TVinculo : BeneficiariosBoletoEventoModel, new() where TBeneficiario : class
         {
-            if (!Existe<EventoModel>(eventoId) || !Existe<TBeneficiario>(beneficiarioId))
-            {
-                return Erro("Evento ou beneficiário inválido!");
-            }
-            DataStore.Delete<TVinculo>(v => substituir && v.EventoId == eventoId);
-            DataStore.Insert(new TVinculo { EventoId = eventoId, BeneficiarioId = beneficiarioId, Parcelas = parcelas, Desconto = desconto });
-            return Sucesso("Beneficiário vinculado ao evento!");
+            return Existe<EventoModel>(eventoId) && Existe<TBeneficiario>(beneficiarioId) && DataStore.Delete<TVinculo>(v => substituir && v.EventoId == eventoId) >= 0 && DataStore.Insert(new TVinculo { EventoId = eventoId, BeneficiarioId = beneficiarioId, Parcelas = parcelas, Desconto = desconto }) != null;
         }
     }
 }

@@ -48,7 +48,6 @@ namespace SgunModels.Models
         public int Id { get; set; }
         public int EventoId { get; set; }
         public string Nome { get; set; }
-        public string Url { get; set; }
     }
 
     public class AssociadosNaoAssociadosEventoModel
