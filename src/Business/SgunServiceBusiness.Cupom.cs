@@ -36,7 +36,7 @@ namespace WebServiceBusiness
         public string SaveCupom(CupomModel model)
         {
             var existente = GetCupomByCode(model.Codigo);
-            return string.IsNullOrEmpty(model.Codigo) || existente != null && existente.Id != model.Id ? Erro("O código do cupom está vazio ou já existe!") : Resposta(Salvar<CupomModel>(model) != null);
+            return string.IsNullOrEmpty(model.Codigo) || existente != null && existente.Id != model.Id ? Erro("O código do cupom está vazio ou já existe!") : Resposta(Salvar<CupomModel>(model));
         }
 
         public string SaveLoteCupom(CupomModel model)
@@ -52,7 +52,7 @@ namespace WebServiceBusiness
 
         public string GenerateLoteCupom(CupomModel model)
         {
-            model.Lote = model.Lote > 0 ? model.Lote : GetLastLoteCupom(new GelLastLoteCupomModel()).Lote + 1;
+            model.Lote = GetLastLoteCupom(null).Lote + 1;
             for (var i = 0; i < model.QuantidadeLote; i++)
             {
                 model.Codigo = GenerateCodigoCupom();
@@ -75,7 +75,7 @@ namespace WebServiceBusiness
         public ListModel<CupomItemListModel> GetAllCupom(ListModelWithFilter<CupomFiltroModel> model)
         {
             var filtro = model.Filter ?? new CupomFiltroModel();
-            return Paginar(model, Converter<List<CupomItemListModel>>(Lista<CupomModel>(c => Contem(c.Codigo, model.Search) && (filtro.EventoId == 0 || c.EventoId == filtro.EventoId) && (filtro.Lote == 0 || c.Lote == filtro.Lote))));
+            return Paginar(model, Converter<List<CupomItemListModel>>(Lista<CupomModel>(c => Contem(c.Codigo, model.Search) && (filtro.EventoId == 0 || c.EventoId == filtro.EventoId))));
         }
 
         public string UpdateCupom(CupomModel model)
@@ -102,7 +102,7 @@ namespace WebServiceBusiness
 
         public LastLoteCupomModel GetLastLoteCupom(GelLastLoteCupomModel model)
         {
-            return new LastLoteCupomModel { Lote = Lista<CupomModel>(c => model.EventoId == 0 || c.EventoId == model.EventoId).Select(c => c.Lote).DefaultIfEmpty().Max() };
+            return new LastLoteCupomModel { Lote = DataStore.List<CupomModel>().Select(c => c.Lote).DefaultIfEmpty().Max() };
         }
 
         #region ValidaCupom

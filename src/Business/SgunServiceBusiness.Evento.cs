@@ -131,7 +131,7 @@ namespace WebServiceBusiness
 
         public List<EventoModel> GetEventoByFilter(EventoFiltroModel filtro)
         {
-            return Lista<EventoModel>(e => Contem(e.Nome, filtro.Nome) && (filtro.AplicacaoId == 0 || e.AplicacaoId == filtro.AplicacaoId));
+            return Lista<EventoModel>(e => Contem(e.Nome, filtro.Nome));
         }
 
         public EventoModel GetEventoById(int eventoId)
@@ -161,7 +161,7 @@ namespace WebServiceBusiness
 
         public string UpdateLocalEvento(LocalEventoAddModel model)
         {
-            return Resposta(Existe<EventoModel>(model.EventoId) && Salvar<EnderecoModel>(model) != null);
+            return Resposta(Existe<EventoModel>(model.EventoId) && Salvar<EnderecoModel>(model));
         }
 
         public string UpdateMultiplosLocaisEvento(LocalEventoMultiploUpdateModel model)
@@ -318,8 +318,7 @@ namespace WebServiceBusiness
         public List<ApcAtividadesInscricaoModel> GetAtividadesInscricaoAPC(EventoApcAtividadesModelFilter model)
         {
             var inscricao = Lista<InscricaoModel>(i => i.UsuarioId == model.UsuarioId && i.EventoId == model.EventoId).FirstOrDefault() ?? new InscricaoModel();
-            var feitas = Lista<ApcAtividadesInscricaoModel>(p => p.InscricaoId == inscricao.Id).Select(p => p.AtividadeId).ToList();
-            return Lista<AtividadeApcModel>(a => a.EventoId == model.EventoId).Select(a => new ApcAtividadesInscricaoModel { AtividadeId = a.Id, InscricaoId = inscricao.Id, Nome = a.Nome, CheckIn = feitas.Contains(a.Id) }).ToList();
+            return Lista<AtividadeApcModel>(a => a.EventoId == model.EventoId).Select(a => new ApcAtividadesInscricaoModel { AtividadeId = a.Id, InscricaoId = inscricao.Id, Nome = a.Nome, CheckIn = Lista<ApcAtividadesInscricaoModel>(p => p.InscricaoId == inscricao.Id && p.AtividadeId == a.Id).Any() }).ToList();
         }
 
         public string AddRemoveAtividadesInscricaoAPC(ApcAtividadesInscricaoModel model)
@@ -337,8 +336,7 @@ namespace WebServiceBusiness
 
         public string UpdateTrabalhosCientificos(List<TrabalhoModel> model)
         {
-            model.ForEach(t => Salvar(t));
-            return Sucesso("Trabalhos salvos!");
+            return Resposta(model.All(Salvar));
         }
         #endregion
 
@@ -347,9 +345,9 @@ namespace WebServiceBusiness
             return ok ? Sucesso("Operação realizada com sucesso!") : Erro("Id inválido ou dados incompletos!");
         }
 
-        private static T Salvar<T>(T linha)
+        private static bool Salvar<T>(T linha)
         {
-            return DataStore.Save(linha) ? linha : DataStore.Insert(linha);
+            return DataStore.Save(linha) || DataStore.Insert(linha) != null;
         }
 
         private static bool Existe<T>(int id) where T : class

@@ -8,14 +8,12 @@ namespace SgunModels.Models
     public class CupomFiltroModel
     {
         public int EventoId { get; set; }
-        public int Lote { get; set; }
     }
 
     public class CupomItemListModel : CupomModel { }
 
     public class GelLastLoteCupomModel
     {
-        public int EventoId { get; set; }
     }
 
     public class LastLoteCupomModel

@@ -73,11 +73,7 @@ namespace SgunModels.Models
         public List<BeneficiariosCartaoEventoModel> Cartoes { get; set; }
     }
 
-    public class EventoApcAtividadesModelFilter
-    {
-        public int EventoId { get; set; }
-        public int UsuarioId { get; set; }
-    }
+    public class EventoApcAtividadesModelFilter : UsuarioAndEventoModel { }
 
     public class EventoApcModel : EventoModel
     {
@@ -89,7 +85,6 @@ namespace SgunModels.Models
     public class EventoFiltroModel
     {
         public string Nome { get; set; }
-        public int AplicacaoId { get; set; }
     }
 
     public class GroupEventoCategoriaPrazoAddModel : EventoCategoriaPrazoModel
