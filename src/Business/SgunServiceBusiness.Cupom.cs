@@ -25,7 +25,7 @@ namespace WebServiceBusiness
 
         public CupomModel GetCupomByCode(string model)
         {
-            return DataStore.List<CupomModel>().FirstOrDefault(c => string.Equals(c.Codigo, model, StringComparison.OrdinalIgnoreCase));
+            return Lista<CupomModel>(c => string.Equals(c.Codigo, model, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
         }
 
         public List<CupomModel> GetCupomByLote(CupomModel model)

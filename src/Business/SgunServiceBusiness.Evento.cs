@@ -12,7 +12,7 @@ namespace WebServiceBusiness
     {
         public BeneficiarioCartaoModel GetBeneficiarioCartaoByNumeroAfiliacao(int numeroAfiliacao)
         {
-            return DataStore.List<BeneficiarioCartaoModel>().FirstOrDefault(b => b.NumeroAfiliacao == numeroAfiliacao);
+            return Lista<BeneficiarioCartaoModel>(b => b.NumeroAfiliacao == numeroAfiliacao).FirstOrDefault();
         }
 
         public string AddBeneficiarioCartao(BeneficiarioCartaoModel model)
@@ -109,7 +109,7 @@ namespace WebServiceBusiness
         public string DuplicateEvent(int model)
         {
             var evento = DataStore.Get<EventoModel>(model);
-            return Resposta(evento != null && Copiar(new[] { evento }, e => e.Nome += " (Cópia)") && Copiar(GetListEventoCategoriaPrazoByEventoId(model), p => p.EventoId = evento.Id) && Copiar(Locais(model), l => l.EventoId = evento.Id));
+            return Resposta(evento != null && Copiar(new[] { evento }, e => e.Nome += " (Cópia)") && Copiar(GetListEventoCategoriaPrazoByEventoId(model), p => p.EventoId = evento.Id) && Copiar(Lista<EnderecoModel>(l => l.EventoId == model), l => l.EventoId = evento.Id));
         }
 
         #region Associado
@@ -360,11 +360,6 @@ namespace WebServiceBusiness
             return DataStore.List<T>().Where(onde).ToList();
         }
 
-        private static List<EnderecoModel> Locais(int eventoId)
-        {
-            return Lista<EnderecoModel>(e => e.EventoId == eventoId);
-        }
-
         private static bool Copiar<T>(IEnumerable<T> linhas, Action<T> alterar)
         {
             foreach (var linha in linhas)
@@ -381,7 +376,7 @@ namespace WebServiceBusiness
             if (evento != null)
             {
                 evento.Prazos = GetListEventoCategoriaPrazoByEventoId(eventoId);
-                evento.Locais = locais ? Locais(eventoId) : null;
+                evento.Locais = locais ? Lista<EnderecoModel>(e => e.EventoId == eventoId) : null;
                 evento.Inscricoes = inscricoes ? Lista<InscricaoModel>(i => i.EventoId == eventoId) : null;
             }
             return evento;
