@@ -2,6 +2,7 @@ namespace WebServiceBusiness
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using Business.Business;
     using Data.Entities;
     using SgunModels.Models;
@@ -11,109 +12,113 @@ namespace WebServiceBusiness
     {
         public BeneficiarioCartaoModel GetBeneficiarioCartaoByNumeroAfiliacao(int numeroAfiliacao)
         {
-            throw new NotImplementedException();
+            return Lista<BeneficiarioCartaoModel>(b => b.NumeroAfiliacao == numeroAfiliacao).FirstOrDefault();
         }
 
         public string AddBeneficiarioCartao(BeneficiarioCartaoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Insert(model) != null);
         }
 
         public string AddBeneficiarioBoleto(BeneficiarioBoletoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Insert(model) != null);
         }
 
         public string UpdateBeneficiarioCartao(BeneficiarioCartaoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Save(model));
         }
 
         public string UpdateBeneficiarioBoleto(BeneficiarioBoletoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Save(model));
         }
 
         public BeneficiarioCartaoModel GetBeneficiarioCartaoById(int beneficiarioCartaoId)
         {
-            throw new NotImplementedException();
+            return DataStore.Get<BeneficiarioCartaoModel>(beneficiarioCartaoId);
         }
 
         public List<BeneficiarioCartaoModel> GetAllBeneficiarioCartao()
         {
-            throw new NotImplementedException();
+            return DataStore.List<BeneficiarioCartaoModel>();
         }
 
         public List<BeneficiarioBoletoModel> GetAllBeneficiarioBoleto()
         {
-            throw new NotImplementedException();
+            return DataStore.List<BeneficiarioBoletoModel>();
         }
 
         public BeneficiarioBoletoModel GetBeneficiarioById(int beneficiarioBoletoId)
         {
-            throw new NotImplementedException();
+            return DataStore.Get<BeneficiarioBoletoModel>(beneficiarioBoletoId);
         }
 
         public string AddBeneficiarioBoletoEvento(int eventoId, int beneficiarioBoletoId)
         {
-            throw new NotImplementedException();
+            return Resposta(Vincular<BeneficiariosBoletoEventoModel, BeneficiarioBoletoModel>(eventoId, beneficiarioBoletoId, false));
         }
 
         public List<BeneficiariosCartaoEventoModel> GetBeneficiarioCartaoEventoByEventoId(int eventoId)
         {
-            throw new NotImplementedException();
+            return Lista<BeneficiariosCartaoEventoModel>(b => b.EventoId == eventoId);
         }
 
         public string AddBeneficiarioCartaoEvento(int eventoId, int beneficiarioCartaoId)
         {
-            throw new NotImplementedException();
+            return Resposta(Vincular<BeneficiariosCartaoEventoModel, BeneficiarioCartaoModel>(eventoId, beneficiarioCartaoId, false));
         }
 
         public BeneficiariosEventoModel GetBeneficiariosEvento()
         {
-            throw new NotImplementedException();
+            return new BeneficiariosEventoModel { Boletos = DataStore.List<BeneficiariosBoletoEventoModel>(), Cartoes = DataStore.List<BeneficiariosCartaoEventoModel>() };
         }
 
         public List<EventoCategoriaPrazoModel> GetListEventoCategoriaPrazoByEventoId(int eventoId)
         {
-            throw new NotImplementedException();
+            return Lista<EventoCategoriaPrazoModel>(p => p.EventoId == eventoId).OrderBy(p => p.Prazo).ToList();
         }
 
         public AssociadosNaoAssociadosModel GetListEventoAssociadoNaoAssociadoByEventoId(int eventoId)
         {
-            throw new NotImplementedException();
+            return Converter<AssociadosNaoAssociadosModel>(GetListNaoAssociadosAndAssociadosByEvento(eventoId));
         }
 
         public EventoCategoriaPrazoModel GetCategoriaInscricaoToUsuarioInEvento(UsuarioAndEventoModel model)
         {
-            throw new NotImplementedException();
+            var usuario = DataStore.Get<Usuario>(model.UsuarioId);
+            return usuario == null ? null : PrecoVigente(model.EventoId, usuario.Categoria);
         }
 
         public string AddGroupEventoCategoriaPrazo(GroupEventoCategoriaPrazoAddModel model)
         {
-            throw new NotImplementedException();
+            return AddPrazos(model, model.Categorias);
         }
 
-        public string RemoveArquivo(int key, int value)
+        public string RemoveArquivo(int eventoId, int arquivoId)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Delete<ArquivoEventoModel>(a => a.Id == arquivoId && a.EventoId == eventoId) > 0);
         }
 
         public ListArquivosEventoModel GetArquivosByEventoId(int model)
         {
-            throw new NotImplementedException();
+            return new ListArquivosEventoModel { Arquivos = Lista<ArquivoEventoModel>(a => a.EventoId == model) };
         }
 
         public string DuplicateEvent(int model)
         {
-            throw new NotImplementedException();
+            var evento = DataStore.Get<EventoModel>(model);
+            return Resposta(evento != null && Copiar(new[] { evento }, e => e.Nome += " (Cópia)") && Copiar(GetListEventoCategoriaPrazoByEventoId(model), p => p.EventoId = evento.Id) && Copiar(Lista<EnderecoModel>(l => l.EventoId == model), l => l.EventoId = evento.Id));
         }
 
         #region Associado
 
         public AssociadosNaoAssociadosEventoModel GetListNaoAssociadosAndAssociadosByEvento(int eventoId)
         {
-            throw new NotImplementedException();
+            var inscritos = Lista<InscricaoModel>(i => i.EventoId == eventoId).Select(i => i.UsuarioId).ToList();
+            var usuarios = Converter<List<UsuarioModel>>(Lista<Usuario>(u => inscritos.Contains(u.Id)));
+            return new AssociadosNaoAssociadosEventoModel { Associados = usuarios.Where(u => u.Socio).ToList(), NaoAssociados = usuarios.Where(u => !u.Socio).ToList() };
         }
         #endregion
 
@@ -121,47 +126,47 @@ namespace WebServiceBusiness
 
         public string AddEvento(EventoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Insert(model) != null);
         }
 
         public List<EventoModel> GetEventoByFilter(EventoFiltroModel filtro)
         {
-            throw new NotImplementedException();
+            return Lista<EventoModel>(e => Contem(e.Nome, filtro.Nome));
         }
 
         public EventoModel GetEventoById(int eventoId)
         {
-            throw new NotImplementedException();
+            return Evento(eventoId, true, true);
         }
 
         public EventoModel GetEventoByIdWithoutInscricao(int eventoId)
         {
-            throw new NotImplementedException();
+            return Evento(eventoId, false, true);
         }
 
         public EventoModel GetEventoByIdManualEletronico(int eventoId)
         {
-            throw new NotImplementedException();
+            return Evento(eventoId, false, false);
         }
 
         public string RemoveEnderecoEvento(int enderecoId)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Delete<EnderecoModel>(e => e.Id == enderecoId && e.EventoId > 0) > 0);
         }
 
         public string UpdateEvento(EventoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Save(model));
         }
 
         public string UpdateLocalEvento(LocalEventoAddModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(Existe<EventoModel>(model.EventoId) && Salvar<EnderecoModel>(model));
         }
 
         public string UpdateMultiplosLocaisEvento(LocalEventoMultiploUpdateModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(Existe<EventoModel>(model.EventoId) && DataStore.Delete<EnderecoModel>(e => e.EventoId == model.EventoId) >= 0 && Copiar(model.Locais, l => l.EventoId = model.EventoId));
         }
         #endregion
 
@@ -169,22 +174,22 @@ namespace WebServiceBusiness
 
         public string AddEventoCategoriaPrazo(EventoCategoriaPrazoAddModel model)
         {
-            throw new NotImplementedException();
+            return AddPrazos(model, new[] { model.Categoria });
         }
 
         public string RemoveEventoCategoriaPrazo(IEnumerable<int> listIds)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Delete<EventoCategoriaPrazoModel>(p => listIds.Contains(p.Id)) > 0);
         }
 
         public ListModel<EventoCategoriaPrazoModel> GetAllEventoCategoriaPrazoByFilter(ListModelWithFilter<int> model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, GetListEventoCategoriaPrazoByEventoId(model.Filter));
         }
 
         public string UpdateEventoCategoriaPrazo(EventoCategoriaPrazoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Save(model));
         }
         #endregion
 
@@ -192,37 +197,37 @@ namespace WebServiceBusiness
 
         public string UpdateBeneficiariosEvento(int eventoId, int beneficiarioBoletoId, int beneficiarioCartaoId, int parcelas, int desconto)
         {
-            throw new NotImplementedException();
+            return Resposta(Existe<BeneficiarioCartaoModel>(beneficiarioCartaoId) && Vincular<BeneficiariosBoletoEventoModel, BeneficiarioBoletoModel>(eventoId, beneficiarioBoletoId, true, parcelas, desconto) && Vincular<BeneficiariosCartaoEventoModel, BeneficiarioCartaoModel>(eventoId, beneficiarioCartaoId, true, parcelas, desconto));
         }
 
         public string RemoveBeneficiarioBoletoEvento(IEnumerable<int> model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Delete<BeneficiariosBoletoEventoModel>(b => model.Contains(b.Id)) > 0);
         }
 
         public string RemoveBeneficiarioCartaoEvento(IEnumerable<int> model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Delete<BeneficiariosCartaoEventoModel>(b => model.Contains(b.Id)) > 0);
         }
 
         public string SaveBeneficiariosBoletoEvento(int eventoId, int beneficiarioBoletoId)
         {
-            throw new NotImplementedException();
+            return Resposta(Vincular<BeneficiariosBoletoEventoModel, BeneficiarioBoletoModel>(eventoId, beneficiarioBoletoId, true));
         }
 
         public string SaveBeneficiariosCartaoEvento(int eventoId, int beneficiarioCartaoId)
         {
-            throw new NotImplementedException();
+            return Resposta(Vincular<BeneficiariosCartaoEventoModel, BeneficiarioCartaoModel>(eventoId, beneficiarioCartaoId, true));
         }
 
         public string SaveBeneficiarioBoletoInscricaoStatus(int inscricaoId, int beneficiarioBoletoEventoId)
         {
-            throw new NotImplementedException();
+            return Resposta(Existe<BeneficiariosBoletoEventoModel>(beneficiarioBoletoEventoId) && DataStore.Update<InscricaoModel>(inscricaoId, i => i.BeneficiarioBoletoEventoId = beneficiarioBoletoEventoId) != null);
         }
 
         public string SaveBeneficiarioCartaoInscricaoStatus(int inscricaoId, int beneficiarioCartaoEventoId)
         {
-            throw new NotImplementedException();
+            return Resposta(Existe<BeneficiariosCartaoEventoModel>(beneficiarioCartaoEventoId) && DataStore.Update<InscricaoModel>(inscricaoId, i => i.BeneficiarioCartaoEventoId = beneficiarioCartaoEventoId) != null);
         }
         #endregion
 
@@ -230,22 +235,22 @@ namespace WebServiceBusiness
 
         public ListModel<EventoModel> GetAllEvento(ListModel model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, Lista<EventoModel>(e => Contem(e.Nome, model.Search)));
         }
 
         public List<EventoModel> GetListAllEventos()
         {
-            throw new NotImplementedException();
+            return DataStore.List<EventoModel>();
         }
 
         public List<EventoModel> GetListEventosParaInscricao()
         {
-            throw new NotImplementedException();
+            return Lista<EventoModel>(e => e.InscricoesAbertas && e.DataFim >= DateTime.Today);
         }
 
         public List<EventoModel> GetListEventos()
         {
-            throw new NotImplementedException();
+            return Lista<EventoModel>(e => e.DataFim >= DateTime.Today);
         }
         #endregion
 
@@ -253,7 +258,8 @@ namespace WebServiceBusiness
 
         public List<EventoModel> GetEventosPagosByUsuarioId(int idUsuario)
         {
-            throw new NotImplementedException();
+            var pagos = Lista<InscricaoModel>(i => i.UsuarioId == idUsuario && i.Paga).Select(i => i.EventoId).ToList();
+            return Lista<EventoModel>(e => pagos.Contains(e.Id));
         }
         #endregion
 
@@ -261,7 +267,7 @@ namespace WebServiceBusiness
 
         public string EditTrabalho(TrabalhoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(DataStore.Save(model));
         }
         #endregion
 
@@ -269,12 +275,12 @@ namespace WebServiceBusiness
 
         public List<EventoModel> GetAllCongressos()
         {
-            throw new NotImplementedException();
+            return Lista<EventoModel>(e => e.Congresso);
         }
 
         public List<EventoModel> GetAllEventsWithClasses()
         {
-            throw new NotImplementedException();
+            return Lista<EventoModel>(e => e.PossuiAulas);
         }
         #endregion
 
@@ -282,17 +288,18 @@ namespace WebServiceBusiness
 
         public List<ProdutoBrindeModel> GetListProdutoEvento()
         {
-            throw new NotImplementedException();
+            return DataStore.List<ProdutoBrindeModel>();
         }
 
         public string CpfBrinde(VerificaBrindeModel model)
         {
-            throw new NotImplementedException();
+            return InscricaoBrinde(model) == null ? Erro("CPF sem inscrição no evento ou brinde já retirado!") : Sucesso("CPF liberado para o brinde!");
         }
 
         public string Brinde(VerificaBrindeModel model)
         {
-            throw new NotImplementedException();
+            var inscricao = InscricaoBrinde(model);
+            return Resposta(inscricao != null && Existe<ProdutoBrindeModel>(model.ProdutoId) && DataStore.Update<InscricaoModel>(inscricao.Id, i => i.ProdutoBrindeId = model.ProdutoId) != null);
         }
         #endregion
 
@@ -300,17 +307,23 @@ namespace WebServiceBusiness
 
         public EventoApcModel GetAPC(int model)
         {
-            throw new NotImplementedException();
+            var apc = Converter<EventoApcModel>(DataStore.Get<EventoModel>(model));
+            if (apc != null)
+            {
+                apc.Atividades = Lista<AtividadeApcModel>(a => a.EventoId == model);
+            }
+            return apc;
         }
 
         public List<ApcAtividadesInscricaoModel> GetAtividadesInscricaoAPC(EventoApcAtividadesModelFilter model)
         {
-            throw new NotImplementedException();
+            var inscricao = Lista<InscricaoModel>(i => i.UsuarioId == model.UsuarioId && i.EventoId == model.EventoId).FirstOrDefault() ?? new InscricaoModel();
+            return Lista<AtividadeApcModel>(a => a.EventoId == model.EventoId).Select(a => new ApcAtividadesInscricaoModel { AtividadeId = a.Id, InscricaoId = inscricao.Id, Nome = a.Nome, CheckIn = Lista<ApcAtividadesInscricaoModel>(p => p.InscricaoId == inscricao.Id && p.AtividadeId == a.Id).Any() }).ToList();
         }
 
         public string AddRemoveAtividadesInscricaoAPC(ApcAtividadesInscricaoModel model)
         {
-            throw new NotImplementedException();
+            return Resposta(Existe<AtividadeApcModel>(model.AtividadeId) && Existe<InscricaoModel>(model.InscricaoId) && (DataStore.Delete<ApcAtividadesInscricaoModel>(p => p.AtividadeId == model.AtividadeId && p.InscricaoId == model.InscricaoId) > 0 || DataStore.Insert(model) != null));
         }
         #endregion
 
@@ -318,13 +331,71 @@ namespace WebServiceBusiness
 
         public ListModel<TrabalhoModel> GetAllTrabalhosByEvento(ListModelWithFilter<int> model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, Lista<TrabalhoModel>(t => t.EventoId == model.Filter && Contem(t.Titulo + t.Autores, model.Search)));
         }
 
         public string UpdateTrabalhosCientificos(List<TrabalhoModel> model)
         {
-            throw new NotImplementedException();
+            return Resposta(model.All(Salvar));
         }
         #endregion
+
+        private static string Resposta(bool ok)
+        {
+            return ok ? Sucesso("Operação realizada com sucesso!") : Erro("Id inválido ou dados incompletos!");
+        }
+
+        private static bool Salvar<T>(T linha)
+        {
+            return DataStore.Save(linha) || DataStore.Insert(linha) != null;
+        }
+
+        private static bool Existe<T>(int id) where T : class
+        {
+            return DataStore.Get<T>(id) != null;
+        }
+
+        private static List<T> Lista<T>(Func<T, bool> onde)
+        {
+            return DataStore.List<T>().Where(onde).ToList();
+        }
+
+        private static bool Copiar<T>(IEnumerable<T> linhas, Action<T> alterar)
+        {
+            foreach (var linha in linhas)
+            {
+                alterar(linha);
+                DataStore.Insert(linha);
+            }
+            return true;
+        }
+
+        private EventoModel Evento(int eventoId, bool inscricoes, bool locais)
+        {
+            var evento = DataStore.Get<EventoModel>(eventoId);
+            if (evento != null)
+            {
+                evento.Prazos = GetListEventoCategoriaPrazoByEventoId(eventoId);
+                evento.Locais = locais ? Lista<EnderecoModel>(e => e.EventoId == eventoId) : null;
+                evento.Inscricoes = inscricoes ? Lista<InscricaoModel>(i => i.EventoId == eventoId) : null;
+            }
+            return evento;
+        }
+
+        private static string AddPrazos(EventoCategoriaPrazoModel model, IEnumerable<int> categorias)
+        {
+            return Resposta(Existe<EventoModel>(model.EventoId) && categorias.Select(c => DataStore.Insert(new EventoCategoriaPrazoModel { EventoId = model.EventoId, Categoria = c, Prazo = model.Prazo, Valor = model.Valor })).ToList().Count > 0);
+        }
+
+        private static InscricaoModel InscricaoBrinde(VerificaBrindeModel model)
+        {
+            var usuario = Lista<Usuario>(u => u.Cpf == model.Cpf).FirstOrDefault();
+            return Lista<InscricaoModel>(i => i.UsuarioId == usuario?.Id && i.EventoId == model.EventoId && i.ProdutoBrindeId == 0).FirstOrDefault();
+        }
+
+        private static bool Vincular<TVinculo, TBeneficiario>(int eventoId, int beneficiarioId, bool substituir, int parcelas = 0, int desconto = 0) where TVinculo : BeneficiariosBoletoEventoModel, new() where TBeneficiario : class
+        {
+            return Existe<EventoModel>(eventoId) && Existe<TBeneficiario>(beneficiarioId) && DataStore.Delete<TVinculo>(v => substituir && v.EventoId == eventoId) >= 0 && DataStore.Insert(new TVinculo { EventoId = eventoId, BeneficiarioId = beneficiarioId, Parcelas = parcelas, Desconto = desconto }) != null;
+        }
     }
 }

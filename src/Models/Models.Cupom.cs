@@ -3,17 +3,14 @@ using System.Collections.Generic;
 
 namespace SgunModels.Models
 {
-    public class CupomAddModel
-    {
-    }
+    public class CupomAddModel : CupomModel { }
 
     public class CupomFiltroModel
     {
+        public int EventoId { get; set; }
     }
 
-    public class CupomItemListModel
-    {
-    }
+    public class CupomItemListModel : CupomModel { }
 
     public class GelLastLoteCupomModel
     {
@@ -21,9 +18,18 @@ namespace SgunModels.Models
 
     public class LastLoteCupomModel
     {
+        public int Lote { get; set; }
     }
 
     public class ValidaCupomModel
     {
+        public string Codigo { get; set; }
+        public int EventoId { get; set; }
+        public int UsuarioId { get; set; }
+    }
+
+    public partial class CupomModel
+    {
+        public int QuantidadeLote { get; set; }
     }
 }
