@@ -161,7 +161,7 @@ namespace WebServiceBusiness
 
         public string UpdateLocalEvento(LocalEventoAddModel model)
         {
-            return Resposta(Existe<EventoModel>(model.EventoId) && Salvar<EnderecoModel>(model));
+            return Resposta(Existe<EventoModel>(model.EventoId) && SalvarLinha<EnderecoModel>(model));
         }
 
         public string UpdateMultiplosLocaisEvento(LocalEventoMultiploUpdateModel model)
@@ -336,7 +336,7 @@ namespace WebServiceBusiness
 
         public string UpdateTrabalhosCientificos(List<TrabalhoModel> model)
         {
-            return Resposta(model.All(Salvar));
+            return Resposta(model.All(SalvarLinha));
         }
         #endregion
 
@@ -345,7 +345,7 @@ namespace WebServiceBusiness
             return ok ? Sucesso("Operação realizada com sucesso!") : Erro("Id inválido ou dados incompletos!");
         }
 
-        private static bool Salvar<T>(T linha)
+        private static bool SalvarLinha<T>(T linha)
         {
             return DataStore.Save(linha) || DataStore.Insert(linha) != null;
         }
