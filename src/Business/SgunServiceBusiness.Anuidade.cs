@@ -27,7 +27,7 @@ namespace WebServiceBusiness
 
         public UsuarioModel GetUserWithAnuidadesById(int model)
         {
-            var usuario = Converter<UsuarioModel>(DataStore.Get<Usuario>(model));
+            var usuario = ModeloUsuario(DataStore.Get<Usuario>(model));
             if (usuario != null)
             {
                 usuario.AnuidadesGeradas = GetListAnuidadeGeradaByUsuarioId(model);

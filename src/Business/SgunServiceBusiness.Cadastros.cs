@@ -21,7 +21,7 @@ namespace WebServiceBusiness
 
         public ListModel<UsuarioModel> GetNaoAssociadosSemDocumentacao(ListModel model)
         {
-            return Paginar(model, NaoAssociados(model, null).Select(Converter<UsuarioModel>));
+            return Paginar(model, NaoAssociados(model, null).Select(u => ModeloUsuario(u)));
         }
 
         public string UpdateAssociado(AssociadoUpdateModel model)

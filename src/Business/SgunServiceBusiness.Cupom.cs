@@ -91,7 +91,9 @@ namespace WebServiceBusiness
         public List<Usuario> GetUsuariosCupom(int idCupom)
         {
             var usuarios = GetListInscricaoByCodigoCupom(GetCupomById(idCupom)?.Codigo).Select(i => i.UsuarioId).ToList();
-            return Lista<Usuario>(u => usuarios.Contains(u.Id));
+            var lista = Lista<Usuario>(u => usuarios.Contains(u.Id));
+            lista.ForEach(u => u.Senha = u.CodigoSenha = u.Token = null);
+            return lista;
         }
         #endregion
 

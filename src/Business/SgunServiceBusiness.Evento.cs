@@ -117,7 +117,7 @@ namespace WebServiceBusiness
         public AssociadosNaoAssociadosEventoModel GetListNaoAssociadosAndAssociadosByEvento(int eventoId)
         {
             var inscritos = Lista<InscricaoModel>(i => i.EventoId == eventoId).Select(i => i.UsuarioId).ToList();
-            var usuarios = Converter<List<UsuarioModel>>(Lista<Usuario>(u => inscritos.Contains(u.Id)));
+            var usuarios = Lista<Usuario>(u => inscritos.Contains(u.Id)).Select(u => ModeloUsuario(u)).ToList();
             return new AssociadosNaoAssociadosEventoModel { Associados = usuarios.Where(u => u.Socio).ToList(), NaoAssociados = usuarios.Where(u => !u.Socio).ToList() };
         }
         #endregion

@@ -92,12 +92,12 @@ namespace WebServiceBusiness
 
         public List<UsuarioModel> GetUsersByListId(List<int> model)
         {
-            return Filtrar(null, null, false).Where(u => model.Contains(u.Id)).Select(Converter<UsuarioModel>).ToList();
+            return Filtrar(null, null, false).Where(u => model.Contains(u.Id)).Select(u => ModeloUsuario(u)).ToList();
         }
 
         public List<UsuarioModel> GetUsersByListGuid(List<string> model)
         {
-            return Filtrar(null, null, false).Where(u => model.Contains(u.Guid.ToString())).Select(Converter<UsuarioModel>).ToList();
+            return Filtrar(null, null, false).Where(u => model.Contains(u.Guid.ToString())).Select(u => ModeloUsuario(u)).ToList();
         }
 
         public string AtualizarAgregados()
@@ -291,13 +291,13 @@ namespace WebServiceBusiness
 
         private static List<UsuarioModel> Autocompletar(string term, int registers, string tipo, bool email = false)
         {
-            return Filtrar(new UsuarioFiltroModel { Tipo = tipo }, term, email).Take(registers > 0 ? registers : 10).Select(Converter<UsuarioModel>).ToList();
+            return Filtrar(new UsuarioFiltroModel { Tipo = tipo }, term, email).Take(registers > 0 ? registers : 10).Select(u => ModeloUsuario(u)).ToList();
         }
 
         private static ListModel<T> Residentes<T>(ListModel model, bool? agregado, bool pendente)
         {
             return Paginar(model, Filtrar(null, model.Search, false).Where(u => (agregado != false && u.Agregado || agregado != true && u.Residente && !u.Agregado) && (u.DocumentoResidente != null) == pendente && !u.DocumentoAprovado)
-                .Select(Converter<T>));
+                .Select(u => Converter<T>(ModeloUsuario(u))));
         }
     }
 }

@@ -84,6 +84,11 @@ namespace SgunModels.Models
         public DateTime Data { get; set; }
         public string Url { get; set; }
     }
+
+    public partial class UsuarioModel
+    {
+        public List<AnuidadeGeradaModel> AnuidadesGeradas { get; set; }
+    }
 }
 
 namespace Data.Entities
@@ -92,6 +97,5 @@ namespace Data.Entities
     {
         public bool FebrasgoAdimplente { get; set; }
         public int? CategoriaFutura { get; set; }
-        public List<SgunModels.Models.AnuidadeGeradaModel> AnuidadesGeradas { get; set; }
     }
 }

@@ -18,10 +18,6 @@ namespace SgunModels.Models
         public string Arquivo { get; set; }
     }
 
-    public class ListModelWithFilter
-    {
-    }
-
     public class ListaResidentePendenteModel : ListaUsuarioModel
     {
         public string DocumentoResidente { get; set; }

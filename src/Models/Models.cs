@@ -21,7 +21,7 @@ namespace SgunModels.Models
         public T Filter { get; set; }
     }
 
-    public class UsuarioModel : Data.Entities.Usuario
+    public partial class UsuarioModel : Data.Entities.Usuario
     {
     }
 
