@@ -2,8 +2,11 @@ namespace WebServiceBusiness
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using Business.Business;
+    using Business.Utils;
     using Data.Entities;
+    using Newtonsoft.Json;
     using SgunModels.Models;
     using SgunModels.Reports;
 
@@ -13,27 +16,28 @@ namespace WebServiceBusiness
 
         public List<EventoModel> GetListEventosParaEmissaoCertificado(string loginUsuario)
         {
-            throw new NotImplementedException();
+            return Inscritos(i => i.Presente).Where(x => x.U.Login == loginUsuario).Select(x => x.E).ToList();
         }
 
         public List<CertificadoModel> GetListCertificadosByEventoId(int eventoId, string loginUsuario, bool statusImpressaoCertificado)
         {
-            throw new NotImplementedException();
+            return GetListCertificadosByListEvento(new List<int> { eventoId }, loginUsuario, statusImpressaoCertificado);
         }
 
         public List<CertificadoModel> GetListCertificadosByListEvento(List<int> listaEventoId, string loginUsuario, bool statusImpressaoCertificado)
         {
-            throw new NotImplementedException();
+            return Inscritos(i => i.Presente && i.CertificadoImpresso == statusImpressaoCertificado && listaEventoId.Contains(i.EventoId))
+                .Where(x => string.IsNullOrEmpty(loginUsuario) || x.U.Login == loginUsuario).Select(x => new CertificadoModel { InscricaoId = x.I.Id, Evento = x.E.Nome, Nome = x.U.Nome }).ToList();
         }
 
         public string UpdateStatusImpressaoCertificado(int inscricaoId)
         {
-            throw new NotImplementedException();
+            return Alterar(i => i.Id == inscricaoId, i => i.CertificadoImpresso = true);
         }
 
         public List<InscricaoModel> GetInscricoesByLoginUsuario(string model)
         {
-            throw new NotImplementedException();
+            return Inscritos(i => true).Where(x => x.U.Login == model).Select(x => x.I).ToList();
         }
         #endregion
 
@@ -41,17 +45,20 @@ namespace WebServiceBusiness
 
         public List<UsuarioEventoModel> GetUserEventoByCpf(string model)
         {
-            throw new NotImplementedException();
+            return Inscritos(i => true).Where(x => x.U.Cpf == model).Select(x => new UsuarioEventoModel { InscricaoId = x.I.Id, Evento = x.E.Nome, Nome = x.U.Nome }).ToList();
         }
 
         public ListModel<UsuarioModel> GetUsersOutraFederadaByEvento(ListModelWithFilter<UsuarioFiltroModel> model)
         {
-            throw new NotImplementedException();
+            var id = Converter<EventoUsuarioModel>(model.Filter)?.EventoId;
+            return Paginar(model, Inscritos(i => i.EventoId == id).Where(x => x.U.AplicacaoId != x.E.AplicacaoId).Select(x => Converter<UsuarioModel>(x.U)));
         }
 
         public string LiberarInscricao(UsuarioLiberadoEventoModel model)
         {
-            throw new NotImplementedException();
+            var inscricao = DataStore.Get<Usuario>(model.UsuarioId) == null || DataStore.Get<EventoModel>(model.EventoId) == null ? null
+                : GetInscricaoByUsuarioAndEvento(model) ?? DataStore.Insert(new InscricaoModel { UsuarioId = model.UsuarioId, EventoId = model.EventoId, Data = DateTime.Now });
+            return Alterar(i => i.Id == inscricao?.Id, i => i.Liberada = true);
         }
         #endregion
 
@@ -59,140 +66,161 @@ namespace WebServiceBusiness
 
         public string GetCursosDisponiveisByEvento(EventoCredencialModel model)
         {
-            throw new NotImplementedException();
+            return JsonConvert.SerializeObject(DataStore.List<EventoModel>().Where(c => c.Id != model.EventoId && c.InscricoesAbertas));
         }
 
         public string GetUsuarioSGEByCpf(string model)
         {
-            throw new NotImplementedException();
+            var u = DataStore.List<Usuario>().Find(x => x.Cpf == model);
+            return u == null ? Erro("CPF não cadastrado!") : JsonConvert.SerializeObject(Converter<Model.UsuarioSGEModel>(u));
         }
 
         public string GetUsuariosSGEBySearch(string term)
         {
-            throw new NotImplementedException();
+            return UsuariosSGE(term, DataStore.List<Usuario>());
         }
 
         public string GetUsuariosInscritoSGEBySearch(string term)
         {
-            throw new NotImplementedException();
+            return UsuariosSGE(term, Inscritos(i => true).Select(x => x.U));
         }
 
         public string AddInscricaoSGE(InscricaoSGEModel model)
         {
-            throw new NotImplementedException();
+            return AddInscricao(model);
         }
 
         public string AddInscricaoCursosSGE(InscricaoSGEModel model)
         {
-            throw new NotImplementedException();
+            return Sucesso(model.CursosIds.Count(c => AddInscricao(new AddInscricaoModel { Cpf = model.Cpf, EventoId = c }).Contains("Success")) + " inscrições!");
         }
 
         public string GetCodigoInscricaoBySGEId(int model)
         {
-            throw new NotImplementedException();
+            return DataStore.List<InscricaoModel>().Find(i => i.SgeId == model)?.Id.ToString() ?? Erro("Inscrição não encontrada!");
         }
 
         public string SendEmailsInscricoesPaga()
         {
-            throw new NotImplementedException();
+            foreach (var x in Inscritos(i => i.Paga && !i.EmailEnviado))
+            {
+                EnviarEmail(x.U.Email, "Inscrição", "Inscrição paga: " + x.E.Nome);
+                DataStore.Update<InscricaoModel>(x.I.Id, i => i.EmailEnviado = true);
+            }
+            return Sucesso("E-mails enviados!");
         }
         #endregion
 
         public List<InscricaoModel> GetListInscricaoByEventoId(int model)
         {
-            throw new NotImplementedException();
+            return GetInscricoesByEvento(model);
         }
 
         public string AddInscricao(AddInscricaoModel model)
         {
-            throw new NotImplementedException();
+            var usuario = DataStore.List<Usuario>().Find(u => u.Id == model.UsuarioId || model.Cpf != null && u.Cpf == model.Cpf);
+            model.UsuarioId = usuario?.Id ?? 0;
+            var preco = PrecoVigente(model.EventoId, usuario?.Categoria ?? -1);
+            string motivo = null;
+            var cupom = string.IsNullOrEmpty(model.CodigoCupom) ? null : CupomValido(model.CodigoCupom, model.EventoId, out motivo);
+            if (preco == null || motivo != null || GetInscricaoByUsuarioAndEvento(model) != null)
+            {
+                return Erro(motivo ?? "Sem preço ou já inscrito!");
+            }
+            var valor = preco.Valor - (cupom?.Desconto ?? 0);
+            var inscricao = DataStore.Insert(new InscricaoModel { UsuarioId = usuario.Id, EventoId = model.EventoId, Data = DateTime.Now, Valor = valor, Paga = valor <= 0, CodigoCupom = cupom?.Codigo, SgeId = model.SgeId });
+            DataStore.Update<InscricaoModel>(inscricao.Id, i => i.CobrancaId = NovaCobranca(usuario.Id, valor, "Inscrição", i.Id, 0).Id);
+            DataStore.Update<CupomModel>(cupom?.Id ?? 0, c => c.Utilizados++);
+            return Sucesso("Inscrição realizada!");
         }
 
         public string AddInscricaoMedicos(AddInscricaoModel model)
         {
-            throw new NotImplementedException();
+            return AddInscricao(model);
         }
 
         public string RemoveInscricao(int model)
         {
-            throw new NotImplementedException();
+            return DataStore.Delete<InscricaoModel>(i => i.Id == model) > 0 ? Sucesso("Inscrição removida!") : Erro("Inscrição não encontrada!");
         }
 
         public string UpdateInscricao(InscricaoModel model)
         {
-            throw new NotImplementedException();
+            return DataStore.Save(model) ? Sucesso("Inscrição atualizada!") : Erro("Inscrição não encontrada!");
         }
 
         public string AtualizaInscricoesUsuarios(AtualizaInscricoesUsuariosModel model)
         {
-            throw new NotImplementedException();
+            Inscritos(i => i.EventoId == model.EventoId && !i.Paga && !i.Liberada && i.CodigoCupom == null).ToList()
+                .ForEach(x => DataStore.Update<CobrancaModel>(x.I.CobrancaId, c => c.Valor = DataStore.Update<InscricaoModel>(x.I.Id, i => i.Valor = PrecoVigente(i.EventoId, x.U.Categoria)?.Valor ?? i.Valor).Valor));
+            return Sucesso("Inscrições atualizadas!");
         }
 
         public string UpdateCredenciaisRetiradas(UpdateCredenciaisModel model)
         {
-            throw new NotImplementedException();
+            return Alterar(i => model.InscricoesIds.Contains(i.Id), i => i.CredencialRetirada = true);
         }
 
         public List<Guid> GetGuidsUsuariosAtualizacaoInscricoes(AtualizaInscricoesUsuariosModel model)
         {
-            throw new NotImplementedException();
+            return Inscritos(i => i.EventoId == model.EventoId && !i.Paga && !i.Liberada && i.CodigoCupom == null).Select(x => x.U.Guid).ToList();
         }
 
         public InscricaoModel GetInscricaoById(int model)
         {
-            throw new NotImplementedException();
+            return DataStore.Get<InscricaoModel>(model);
         }
 
         public ListModel<InscricaoModel> GetInscricaoByFilter(ListModelWithFilter<InscricaoFiltroModel> model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, Inscritos(i => model.Filter?.EventoId == i.EventoId).Where(x => Contem(x.U.Nome, model.Search)).Select(x => x.I));
         }
 
         public string GenerateListaPresenca(string absolutePath, int eventoId)
         {
-            throw new NotImplementedException();
+            return Documento(absolutePath, "<table>" + string.Concat(Inscritos(i => i.EventoId == eventoId && (i.Paga || i.Liberada)).Select(x => "<tr><td>" + x.U.Nome + "<td>" + x.U.Cpf)) + "</table>");
         }
 
         public ListModel<InscricaoModel> GetAllInscricao(ListModel model)
         {
-            throw new NotImplementedException();
+            return Paginar(model, DataStore.List<InscricaoModel>());
         }
 
         public string UpdatePresencas(UpdatePresencaModel model)
         {
-            throw new NotImplementedException();
+            return Alterar(i => model.InscricoesIds.Contains(i.Id), i => i.Presente = model.Presente);
         }
 
         public string ConfirmarPresenaByInscricaoId(int model)
         {
-            throw new NotImplementedException();
+            return Alterar(i => i.Id == model, i => i.Presente = true);
         }
 
         public string ConfirmarPresenaByListInscricaoId(List<int> model)
         {
-            throw new NotImplementedException();
+            return Alterar(i => model.Contains(i.Id), i => i.Presente = true);
         }
 
         public string AddAcompanhantes(AddAcompanhantesModel model)
         {
-            throw new NotImplementedException();
+            return Alterar(i => i.Id == model.InscricaoId, i => i.Acompanhantes += model.Quantidade);
         }
 
         #region Inscrição
 
         public InscricaoModel GetInscricaoByUsuarioAndEvento(EventoUsuarioModel model)
         {
-            throw new NotImplementedException();
+            return DataStore.List<InscricaoModel>().Find(i => i.UsuarioId == model.UsuarioId && i.EventoId == model.EventoId);
         }
 
         public List<InscricaoModel> GetInscricoesByEvento(int model)
         {
-            throw new NotImplementedException();
+            return DataStore.List<InscricaoModel>().FindAll(i => i.EventoId == model);
         }
 
         public List<UsuarioModel> GetUsuariosWithInscricoesPaga(int model)
         {
-            throw new NotImplementedException();
+            return Converter<List<UsuarioModel>>(Inscritos(i => i.EventoId == model && i.Paga).Select(x => x.U));
         }
         #endregion
 
@@ -200,22 +228,25 @@ namespace WebServiceBusiness
 
         public string GetCertificadoTrabalho(CertificadoTrabalhoModel model, string serverPath)
         {
-            throw new NotImplementedException();
+            return Certificado(model.EventoId, model.Autores + ", com o trabalho " + model.Titulo + ",", serverPath);
         }
 
         public string UploadInscritos(UploadInscritosModel model, string serverPath)
         {
-            throw new NotImplementedException();
+            UsuariosPlanilha(model.Arquivo).ForEach(u => LiberarInscricao(new UsuarioLiberadoEventoModel { UsuarioId = u.Id, EventoId = model.EventoId }));
+            return Sucesso("Inscritos importados!");
         }
 
         public string UploadPresencas(UploadPresencasModel model, string serverPath)
         {
-            throw new NotImplementedException();
+            var usuarios = UsuariosPlanilha(model.Arquivo).Select(u => u.Id).ToList();
+            return Alterar(i => i.EventoId == model.EventoId && usuarios.Contains(i.UsuarioId), i => i.Presente = true);
         }
 
         public string GetCertificado(CertificadoModel model, string serverPath)
         {
-            throw new NotImplementedException();
+            var x = Inscritos(i => i.Id == model.InscricaoId && i.Presente).FirstOrDefault();
+            return x.I == null ? Erro("Inscrição sem presença!") : Certificado(x.E.Id, x.U.Nome, serverPath);
         }
         #endregion
 
@@ -223,17 +254,18 @@ namespace WebServiceBusiness
 
         public string GenerateListInscritosEmEventoComPontuacaoCna(string absolutePath, int eventoId)
         {
-            throw new NotImplementedException();
+            Planilha.Gravar(absolutePath + "/" + eventoId + ".xlsx", GetInscritosEmEventoComPontuacaoCna(eventoId));
+            return "/Arquivos/InscritosEventoPontuacaoCna/" + eventoId + ".xlsx";
         }
 
         public List<EventoModel> GetEventosComPontuacaoCna()
         {
-            throw new NotImplementedException();
+            return DataStore.List<EventoModel>().FindAll(e => e.PontuacaoCna > 0);
         }
 
         public List<EventoPontuacaoCnaModel> GetInscritosEmEventoComPontuacaoCna(int eventoId)
         {
-            throw new NotImplementedException();
+            return Inscritos(i => i.EventoId == eventoId && i.Presente).Select(x => new EventoPontuacaoCnaModel { Nome = x.U.Nome, Cpf = x.U.Cpf, Pontuacao = x.E.PontuacaoCna }).ToList();
         }
         #endregion
 
@@ -241,7 +273,7 @@ namespace WebServiceBusiness
 
         public bool ReceberCrachaEmCasaForInscricaoId(ReceberCrachaModel model)
         {
-            throw new NotImplementedException();
+            return DataStore.Update<InscricaoModel>(model.InscricaoId, i => i.CrachaEmCasa = true) != null;
         }
         #endregion
 
@@ -249,7 +281,7 @@ namespace WebServiceBusiness
 
         public string UpdateStatusPresenca(List<int> model)
         {
-            throw new NotImplementedException();
+            return Alterar(i => model.Contains(i.Id), i => i.Presente = !i.Presente);
         }
         #endregion
 
@@ -257,12 +289,13 @@ namespace WebServiceBusiness
 
         public string GetCredencialPreInscrito(EventoCredencialModel model)
         {
-            throw new NotImplementedException();
+            var x = Inscritos(i => i.EventoId == model.EventoId && (i.Paga || i.Liberada)).FirstOrDefault(y => y.U.Cpf == model.Cpf || y.I.UsuarioId == model.UsuarioId && y.I.CrachaEmCasa);
+            return x.I == null ? Erro("Inscrição não encontrada!") : JsonConvert.SerializeObject(new { x.U.Nome, Evento = x.E.Nome, x.I.Acompanhantes });
         }
 
         public string GetCredencialEmCasa(EventoUsuarioModel model)
         {
-            throw new NotImplementedException();
+            return GetCredencialPreInscrito(new EventoCredencialModel { EventoId = model.EventoId, UsuarioId = model.UsuarioId });
         }
         #endregion
 
@@ -270,17 +303,18 @@ namespace WebServiceBusiness
 
         public List<InscricaoModel> GetInscricoesForCongressoLiberadoByLogins(List<string> model)
         {
-            throw new NotImplementedException();
+            var congresso = GetCongressoLiberado()?.Id;
+            return Inscritos(i => i.Liberada && i.EventoId == congresso).Where(x => model.Contains(x.U.Login) || model.Contains(x.U.Id + "")).Select(x => x.I).ToList();
         }
 
         public InscricaoLiberadaModel GetCongressoLiberadoByUsuarioId(string model)
         {
-            throw new NotImplementedException();
+            return Converter<InscricaoLiberadaModel>(GetInscricoesForCongressoLiberadoByLogins(new List<string> { model }).FirstOrDefault());
         }
 
         public EventoModel GetCongressoLiberado()
         {
-            throw new NotImplementedException();
+            return DataStore.List<EventoModel>().FindLast(e => e.Congresso);
         }
         #endregion
 
@@ -288,12 +322,12 @@ namespace WebServiceBusiness
 
         public UsuarioModel GetUsuarioByInscricaoId(int model)
         {
-            throw new NotImplementedException();
+            return Converter<UsuarioModel>(Inscritos(i => i.Id == model).FirstOrDefault().U);
         }
 
         public UsuarioDadosMinimosModel GetUsuarioDadosMinimosByInscricaoId(int model)
         {
-            throw new NotImplementedException();
+            return Converter<UsuarioDadosMinimosModel>(GetUsuarioByInscricaoId(model));
         }
         #endregion
 
@@ -301,7 +335,7 @@ namespace WebServiceBusiness
 
         public string ReceberCrachaEmCasa(ReceberCrachaEmCasaModel model)
         {
-            throw new NotImplementedException();
+            return Alterar(i => i.UsuarioId == model.UsuarioId && i.EventoId == model.EventoId, i => i.CrachaEmCasa = true);
         }
         #endregion
 
@@ -309,7 +343,7 @@ namespace WebServiceBusiness
 
         public string ChangeInscNecessidadeEspecial(AlterarNecessidadeSpecialModel model)
         {
-            throw new NotImplementedException();
+            return Alterar(i => i.Id == model.InscricaoId, i => i.NecessidadeEspecial = model.NecessidadeEspecial);
         }
         #endregion
 
@@ -317,8 +351,43 @@ namespace WebServiceBusiness
 
         public string UpdateModeloCertificado(UpdateModeloCertificadoModel model, string url)
         {
-            throw new NotImplementedException();
+            return DataStore.Update<EventoModel>(model.EventoId, e => e.ModeloCertificado = model.Modelo) == null ? Erro("Evento inválido!") : Sucesso("Modelo atualizado!");
         }
         #endregion
+
+        private static IEnumerable<(InscricaoModel I, Usuario U, EventoModel E)> Inscritos(Func<InscricaoModel, bool> onde)
+        {
+            return DataStore.List<InscricaoModel>().Where(onde).Join(DataStore.List<Usuario>(), i => i.UsuarioId, u => u.Id, (i, u) => new { i, u })
+                .Join(DataStore.List<EventoModel>(), x => x.i.EventoId, e => e.Id, (x, e) => (x.i, x.u, e));
+        }
+
+        private static string Alterar(Func<InscricaoModel, bool> onde, Action<InscricaoModel> alterar)
+        {
+            return DataStore.UpdateAll(onde, alterar) > 0 ? Sucesso("Inscrição atualizada!") : Erro("Inscrição não encontrada!");
+        }
+
+        private static string UsuariosSGE(string term, IEnumerable<Usuario> usuarios)
+        {
+            return JsonConvert.SerializeObject(Converter<List<Model.UsuarioSGEModel>>(usuarios.Where(u => Contem(u.Nome + u.Cpf + u.Email, term)).Distinct()));
+        }
+
+        private static List<Usuario> UsuariosPlanilha(string arquivo)
+        {
+            var cpfs = Planilha.Ler(arquivo).Select(l => l["Cpf"] + "").ToList();
+            return DataStore.List<Usuario>().FindAll(u => cpfs.Contains(u.Cpf));
+        }
+
+        private static string Documento(string pasta, string html)
+        {
+            var nome = Guid.NewGuid() + ".html";
+            GravarArquivo(pasta, nome, System.Text.Encoding.UTF8.GetBytes("<meta charset=utf-8>" + html));
+            return "/Arquivos/" + System.IO.Path.GetFileName(pasta) + "/" + nome;
+        }
+
+        private static string Certificado(int eventoId, string nome, string serverPath)
+        {
+            var e = DataStore.Get<EventoModel>(eventoId);
+            return e == null ? Erro("Evento inválido!") : Documento(serverPath + "/Arquivos/Certificados", (e.ModeloCertificado ?? "{Nome} participou de {Evento}.").Replace("{Nome}", nome).Replace("{Evento}", e.Nome));
+        }
     }
 }

@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using Data.Entities;
+using SgunModels.Models;
+using WebServiceBusiness;
+using Xunit;
+
+namespace Tests
+{
+    public class InscricaoTests : TesteBase
+    {
+        private readonly SgunServiceBusiness _negocio = new SgunServiceBusiness(false);
+        private readonly UsuarioLiberadoEventoModel _bia = new UsuarioLiberadoEventoModel { UsuarioId = 2, EventoId = 1 };
+
+        public InscricaoTests()
+        {
+            DataStore.Insert(new Usuario { Nome = "Ana", Cpf = "1" });
+            DataStore.Insert(new Usuario { Nome = "Bia", Cpf = "2" });
+            DataStore.Insert(new EventoModel { Nome = "Congresso", PontuacaoCna = 9 });
+            DataStore.Insert(new EventoCategoriaPrazoModel { EventoId = 1, Prazo = DateTime.Today, Valor = 100 });
+            DataStore.Insert(new CupomModel { Codigo = "C", Desconto = 10, DataFim = DateTime.MaxValue });
+            Service.AddInscricaoJson(new AddInscricaoModel { UsuarioId = 1, EventoId = 1, CodigoCupom = "C" });
+        }
+
+        [Fact]
+        public void InscreveEReajusta()
+        {
+            Sucesso(Service.AddInscricaoJson(new AddInscricaoModel { Cpf = "2", EventoId = 1 }));
+            DataStore.Update<EventoCategoriaPrazoModel>(1, p => p.Valor = 120);
+            Service.AtualizaInscricoesUsuariosJson(new AtualizaInscricoesUsuariosModel { EventoId = 1 });
+            Assert.Equal(new[] { 90m, 120m }, DataStore.List<CobrancaModel>().ConvertAll(c => c.Valor));
+            Assert.Equal(1, DataStore.Get<CupomModel>(1).Utilizados);
+        }
+
+        [Fact]
+        public void LeInscricoes()
+        {
+            Sucesso(Service.LiberarInscricaoJson(_bia));
+            Assert.Equal("Bia", Service.GetUsuarioByInscricaoIdJson(2).Nome);
+        }
+
+        [Fact]
+        public void ListaPresenca()
+        {
+            Service.LiberarInscricaoJson(_bia);
+            Assert.EndsWith("Bia<td>2</table>", File.ReadAllText(Pasta + _negocio.GenerateListaPresenca(Pasta + "/Arquivos/Anuidade", 1)));
+        }
+
+        [Fact]
+        public void EnviaCracha()
+        {
+            Service.LiberarInscricaoJson(_bia);
+            Sucesso(Service.ReceberCrachaEmCasaJson(new ReceberCrachaEmCasaModel { UsuarioId = 2, EventoId = 1 }));
+            Assert.Contains("Bia", Service.GetCredencialEmCasaJson(_bia));
+        }
+
+        [Fact]
+        public void Certifica()
+        {
+            var ana = new CertificadoModel { InscricaoId = 1 };
+            Erro(_negocio.GetCertificado(ana, Pasta));
+            Service.ConfirmarPresenaByInscricaoIdJson(1);
+            Assert.EndsWith("Ana participou de Congresso.", File.ReadAllText(Pasta + _negocio.GetCertificado(ana, Pasta)));
+        }
+
+        [Fact]
+        public void ListaCna()
+        {
+            Service.ConfirmarPresenaByInscricaoIdJson(1);
+            _negocio.GenerateListInscritosEmEventoComPontuacaoCna(Pasta, 1);
+            Assert.Equal(9, Assert.Single(MiniExcelLibs.MiniExcel.Query<EventoPontuacaoCnaModel>(Pasta + "/1.xlsx")).Pontuacao);
+        }
+
+        [Fact]
+        public void AtendeSge()
+        {
+            Assert.Contains("Ana", Service.GetUsuarioSGEByCpfJson("1"));
+            Service.AddInscricaoSGEJson(new InscricaoSGEModel { Cpf = "2", EventoId = 1, SgeId = 7 });
+            Assert.Equal("2", Service.GetCodigoInscricaoBySGEIdJson(7));
+        }
+
+        [Fact]
+        public void Recusa()
+        {
+            Erro(Service.AddInscricaoJson(new AddInscricaoModel { UsuarioId = 1, EventoId = 1 }));
+            Erro(Service.AddInscricaoJson(new AddInscricaoModel { UsuarioId = 2, EventoId = 1, CodigoCupom = "X" }));
+            Erro(Service.LiberarInscricaoJson(new UsuarioLiberadoEventoModel()));
+            Erro(Service.GetUsuarioSGEByCpfJson("9"));
+        }
+    }
+}
