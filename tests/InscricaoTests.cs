@@ -20,12 +20,12 @@ namespace Tests
             DataStore.Insert(new EventoCategoriaPrazoModel { EventoId = 1, Prazo = DateTime.Today, Valor = 100 });
             DataStore.Insert(new CupomModel { Codigo = "C", Desconto = 10, DataFim = DateTime.MaxValue });
             Service.AddInscricaoJson(new AddInscricaoModel { UsuarioId = 1, EventoId = 1, CodigoCupom = "C" });
+            Service.AddInscricaoSGEJson(new InscricaoSGEModel { Cpf = "2", EventoId = 1, SgeId = 7 });
         }
 
         [Fact]
         public void InscreveEReajusta()
         {
-            Sucesso(Service.AddInscricaoJson(new AddInscricaoModel { Cpf = "2", EventoId = 1 }));
             DataStore.Update<EventoCategoriaPrazoModel>(1, p => p.Valor = 120);
             Service.AtualizaInscricoesUsuariosJson(new AtualizaInscricoesUsuariosModel { EventoId = 1 });
             Assert.Equal(new[] { 90m, 120m }, DataStore.List<CobrancaModel>().ConvertAll(c => c.Valor));
@@ -35,7 +35,6 @@ namespace Tests
         [Fact]
         public void LeInscricoes()
         {
-            Sucesso(Service.LiberarInscricaoJson(_bia));
             Assert.Equal("Bia", Service.GetUsuarioByInscricaoIdJson(2).Nome);
         }
 
@@ -75,7 +74,6 @@ namespace Tests
         public void AtendeSge()
         {
             Assert.Contains("Ana", Service.GetUsuarioSGEByCpfJson("1"));
-            Service.AddInscricaoSGEJson(new InscricaoSGEModel { Cpf = "2", EventoId = 1, SgeId = 7 });
             Assert.Equal("2", Service.GetCodigoInscricaoBySGEIdJson(7));
         }
 

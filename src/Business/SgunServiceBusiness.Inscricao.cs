@@ -104,7 +104,7 @@ namespace WebServiceBusiness
         {
             foreach (var x in Inscritos(i => i.Paga && !i.EmailEnviado))
             {
-                EnviarEmail(x.U.Email, "Inscrição", "Inscrição paga: " + x.E.Nome);
+                EnviarEmail(x.U.Email, "Inscrição paga", x.E.Nome);
                 DataStore.Update<InscricaoModel>(x.I.Id, i => i.EmailEnviado = true);
             }
             return Sucesso("E-mails enviados!");
@@ -141,6 +141,7 @@ namespace WebServiceBusiness
 
         public string RemoveInscricao(int model)
         {
+            DataStore.Delete<CobrancaModel>(c => c.InscricaoId == model && c.ValorPago == 0);
             return DataStore.Delete<InscricaoModel>(i => i.Id == model) > 0 ? Sucesso("Inscrição removida!") : Erro("Inscrição não encontrada!");
         }
 
