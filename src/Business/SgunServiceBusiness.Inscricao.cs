@@ -179,7 +179,7 @@ namespace WebServiceBusiness
 
         public string GenerateListaPresenca(string absolutePath, int eventoId)
         {
-            return Documento(absolutePath, "<table>" + string.Concat(Inscritos(i => i.EventoId == eventoId && (i.Paga || i.Liberada)).Select(x => "<tr><td>" + x.U.Nome + "<td>" + x.U.Cpf)) + "</table>");
+            return DocumentoHtml(absolutePath, "<table>" + string.Concat(Inscritos(i => i.EventoId == eventoId && (i.Paga || i.Liberada)).Select(x => "<tr><td>" + x.U.Nome + "<td>" + x.U.Cpf)) + "</table>");
         }
 
         public ListModel<InscricaoModel> GetAllInscricao(ListModel model)
@@ -378,7 +378,7 @@ namespace WebServiceBusiness
             return DataStore.List<Usuario>().FindAll(u => cpfs.Contains(u.Cpf));
         }
 
-        private static string Documento(string pasta, string html)
+        private static string DocumentoHtml(string pasta, string html)
         {
             var nome = Guid.NewGuid() + ".html";
             GravarArquivo(pasta, nome, System.Text.Encoding.UTF8.GetBytes("<meta charset=utf-8>" + html));
@@ -388,7 +388,7 @@ namespace WebServiceBusiness
         private static string Certificado(int eventoId, string nome, string serverPath)
         {
             var e = DataStore.Get<EventoModel>(eventoId);
-            return e == null ? Erro("Evento inválido!") : Documento(serverPath + "/Arquivos/Certificados", (e.ModeloCertificado ?? "{Nome} participou de {Evento}.").Replace("{Nome}", nome).Replace("{Evento}", e.Nome));
+            return e == null ? Erro("Evento inválido!") : DocumentoHtml(serverPath + "/Arquivos/Certificados", (e.ModeloCertificado ?? "{Nome} participou de {Evento}.").Replace("{Nome}", nome).Replace("{Evento}", e.Nome));
         }
     }
 }
