@@ -50,8 +50,7 @@ namespace WebServiceBusiness
 
         public ListModel<UsuarioModel> GetUsersOutraFederadaByEvento(ListModelWithFilter<UsuarioFiltroModel> model)
         {
-            var id = Converter<EventoUsuarioModel>(model.Filter)?.EventoId;
-            return Paginar(model, Inscritos(i => i.EventoId == id).Where(x => x.U.AplicacaoId != x.E.AplicacaoId).Select(x => Converter<UsuarioModel>(x.U)));
+            return Paginar(model, Inscritos(i => i.EventoId == model.Filter?.EventoId).Where(x => x.U.AplicacaoId != x.E.AplicacaoId).Select(x => ModeloUsuario(x.U)));
         }
 
         public string LiberarInscricao(UsuarioLiberadoEventoModel model)
@@ -323,7 +322,7 @@ namespace WebServiceBusiness
 
         public UsuarioModel GetUsuarioByInscricaoId(int model)
         {
-            return Converter<UsuarioModel>(Inscritos(i => i.Id == model).FirstOrDefault().U);
+            return ModeloUsuario(Inscritos(i => i.Id == model).Select(x => x.U).FirstOrDefault());
         }
 
         public UsuarioDadosMinimosModel GetUsuarioDadosMinimosByInscricaoId(int model)

@@ -70,6 +70,7 @@ namespace SgunModels.Models
         public int? Categoria { get; set; }
         public string Tipo { get; set; }
         public List<int> Categorias { get; set; }
+        public int EventoId { get; set; }
     }
 
     public class UsuarioObservacaoModel
