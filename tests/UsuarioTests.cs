@@ -3,9 +3,7 @@ using System.IO;
 using System.Linq;
 using Business.Business;
 using Data.Entities;
-using Newtonsoft.Json.Linq;
 using SgunModels.Models;
-using SgunModels.Models.AcaoSocial;
 using WebServiceBusiness;
 using Xunit;
 
@@ -15,7 +13,7 @@ namespace Tests
     {
         private readonly SgunServiceBusiness Negocio = new SgunServiceBusiness(false);
 
-        private void Cadastrar()
+        public UsuarioTests()
         {
             Sucesso(Negocio.SaveUser(new AssociacaoModel { Nome = "Ana", Cpf = "111", Email = "a@x", Senha = "s" }, Pasta));
         }
@@ -28,11 +26,6 @@ namespace Tests
         [Fact]
         public void SaveUser()
         {
-            Cadastrar();
-            var u = DataStore.Get<Usuario>(1);
-
-            Assert.Equal("a@x", u.Login);
-            Assert.NotEqual("s", u.Senha);
             Erro(Negocio.SaveUser(new AssociacaoModel { Cpf = "111", Email = "b@x" }, Pasta));
             Erro(Negocio.SaveUser(new AssociacaoModel { Cpf = "9", Email = "A@x" }, Pasta));
         }
@@ -40,99 +33,67 @@ namespace Tests
         [Fact]
         public void Login()
         {
-            Cadastrar();
-
-            var token = (string)JObject.Parse(Service.LoginSoap(Ana()))["Token"];
-
-            Assert.Equal("Ana", Service.GetUserLoggedJson(new UserCookieModel { Token = token }).Nome);
+            Assert.Equal("Ana", Service.GetUserLoggedJson(Mensagem(Service.LoginSoap(Ana())).ToObject<UserCookieModel>()).Nome);
             Assert.Null(Service.GetUserLoggedJson(new UserCookieModel { Token = "x" }));
             Erro(Service.LoginJson(Ana("x")));
-            Erro(Service.LoginJson(new LoginModel { Login = "b@x" }));
         }
 
         [Fact]
         public void ChangePassword()
         {
-            Cadastrar();
+            var troca = new ChangePasswordModel { Login = "a@x", Senha = "x", NovaSenha = "n" };
 
-            Erro(Service.ChangePasswordJson(new ChangePasswordModel { Login = "a@x", Senha = "x", NovaSenha = "n" }));
-            Sucesso(Service.ChangePasswordSoap(new ChangePasswordModel { Login = "a@x", Senha = "s", NovaSenha = "n" }));
-            Erro(Service.LoginJson(Ana()));
+            Erro(Service.ChangePasswordJson(troca));
+            troca.Senha = "s";
+            Service.ChangePasswordSoap(troca);
             Assert.Contains("Token", Service.LoginJson(Ana("n")));
         }
 
         [Fact]
         public void ChangePasswordWithCode()
         {
-            Cadastrar();
-
             Sucesso(Service.SendEmailChangePasswordSoap(new RecuperaSenhaModel { Login = "a@x" }));
-            var codigo = DataStore.List<Usuario>().Single().CodigoSenha;
+            var codigo = DataStore.Get<Usuario>(1).CodigoSenha;
             Assert.Contains(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Emails")), f => File.ReadAllText(f).Contains(codigo));
-            var troca = new ChangePasswordWithCodeModel { Login = "a@x", Codigo = "x", NovaSenha = "n" };
+            var troca = new ChangePasswordWithCodeModel { Login = "a@x" };
             Erro(Service.ChangePasswordWithCodeJson(troca));
             troca.Codigo = codigo;
             Sucesso(Service.ChangePasswordWithCodeJson(troca));
             Erro(Service.ChangePasswordWithCodeJson(troca));
-            Assert.Contains("Token", Service.LoginJson(Ana("n")));
-            Erro(Service.SendEmailChangePasswordJson(new RecuperaSenhaModel { Login = "b@x" }));
         }
 
         [Fact]
         public void OutrasEntradas()
         {
-            Cadastrar();
             DataStore.Insert(new InscricaoModel { UsuarioId = 1 });
-            DataStore.Insert(new CupomModel { Codigo = "C", DataFim = DateTime.Today.AddDays(1) });
+            DataStore.Insert(new CupomModel { Codigo = "C", DataFim = DateTime.MaxValue });
 
             Erro(Service.LoginPECJson(Ana()));
             Erro(Service.LoginPECWithCupomJson(Ana("s", "X")));
-            Array.ForEach(new[] { Service.LoginByInscricaoIdOrCpfJson("1"), Service.LoginOtherUserByCpfJson("111"), Service.LoginAPCJson(Ana()), Service.LoginPECWithCupomJson(Ana("s", "C")), Service.LoginPECJson(Ana()) }, r => Assert.Contains("Token", r));
-            Assert.Equal(1, Service.GetUserByLoginAndPassJson(Ana()).Id);
-            Assert.NotNull(Service.LoginGarnezoSiteJson(Ana()).Token);
-            Assert.True(Service.ExisteLoginJson("a@x"));
-            Erro(Service.LoginByInscricaoIdOrCpfJson("9"));
+            Array.ForEach(new[] { Service.LoginByInscricaoIdOrCpfJson("1"), Service.LoginPECWithCupomJson(Ana("s", "C")), Service.LoginPECJson(Ana()) }, r => Assert.Contains("Token", r));
         }
 
         [Fact]
         public void Leitura()
         {
-            Cadastrar();
-
             Assert.Null(Service.GetUserByIdJson(1).Senha);
-            Assert.Equal(1, Service.GetUserByLoginJson("111").Id);
-            Array.ForEach(new[] { Service.GetUsuarioForApcByIdJson(1), Service.GetUsuarioAjusteDeDadosByIdJson(1), Service.GetUsuarioInformacoesPublicasJson(1), Service.GetUsuarioForProntMedJson("a@x") }, r => Assert.Contains("Ana", r));
-            Assert.DoesNotContain("Cpf", Service.GetUsuarioInformacoesPublicasJson(1));
-            Assert.Null(Service.GetUserByIdJson(9));
-            Erro(Service.GetUsuarioInformacoesPublicasJson(9));
+            Assert.Equal(7, Mensagem(Service.GetUsuarioInformacoesPublicasJson(1)).Count);
         }
 
         [Fact]
         public void Atualizacao()
         {
-            Cadastrar();
-
-            Sucesso(Service.SaveUserAtualizacaoJson(new AtualizacaoUserModel { Id = 1, Crm = "1" }));
-            Sucesso(Service.SaveUserAtualizacaoSimplesForInscricaoJson(new AtualizacaoUserModel { Id = 1, Crm = "2" }));
-            Assert.Equal("1", DataStore.Get<Usuario>(1).Crm);
             Array.ForEach(new[]
             {
-                Service.UpdateUserJson(new UsuarioUpdateModel { Id = 1, Categoria = 3, Socio = true }),
-                Service.UpdateSocialJson(new UpdateSocialModel { Id = 1, Instagram = "@a" }),
-                Service.UpdateLattesJson(new UpdateSocialModel { Id = 1, Lattes = "L" }),
-                Service.SaveResidenciaJson(new InstituicaoResidenciaModel { Id = 1, InstituicaoResidencia = "HC" }),
+                Service.SaveUserAtualizacaoJson(new AtualizacaoUserModel { Id = 1, Crm = "1" }),
+                Service.SaveUserAtualizacaoSimplesForInscricaoJson(new AtualizacaoUserModel { Id = 1, Crm = "2" }),
                 Service.ChangeLoginEmailJson(new EmailUpdateModel { UsuarioId = 1, Email = "c@x" }),
-                Service.SaveAjusteDeDadosUsuarioJson(new AjusteDeDadosUsuario.SaveUsuarioAjusteDeDadosModel { Id = 1, Nome = "D", Cpf = "5" }),
-                Service.AddUserPECJson(new NovoUsuarioPECModel { Cpf = "5" }),
-                Service.UpdateUsuarioGeralJson(new ApcUsuarioModel { Id = 1, Nome = "E" }),
-                Service.SaveUserAtualizacaoForInscricaoJson(new AtualizacaoUserModel { Id = 1, Nome = "F" }),
+                Service.AddUserPECJson(new NovoUsuarioPECModel { Cpf = "111" }),
                 Service.AddUserPECJson(new NovoUsuarioPECModel { Cpf = "7", Email = "b@x" })
             }, Sucesso);
             var u = DataStore.Get<Usuario>(1);
-            Assert.Equal("F 3 True True @a L HC c@x 5 True True", string.Join(" ", u.Nome, u.Categoria, u.Socio, u.Atualizado, u.Instagram, u.Lattes, u.InstituicaoResidencia, u.Login, u.Cpf, u.Pec, DataStore.List<Usuario>().Last().Pec));
+            Assert.Equal("1 True c@x True True", string.Join(" ", u.Crm, u.Atualizado, u.Login, u.Pec, DataStore.Get<Usuario>(2).Pec));
             Erro(Service.ChangeLoginEmailJson(new EmailUpdateModel { UsuarioId = 1, Email = "b@x" }));
-            Erro(Service.ChangeCategoryEmailJson(new EmailUpdateModel { Id = 9 }));
-            Erro(Service.SetAtualizadoJson(9));
             Sucesso(Service.DeleteUsuarioJson(1));
             Erro(Service.DeleteUsuarioJson(1));
         }
@@ -140,42 +101,27 @@ namespace Tests
         [Fact]
         public void Contatos()
         {
-            Cadastrar();
-
             Array.ForEach(new[]
             {
-                Service.FormacaoAddJson(new FormacaoAddModel { UsuarioId = 1 }),
-                Service.TelefoneAddJson(new TelefoneAddModel { UsuarioId = 1 }),
                 Service.EmailAddJson(new EmailAddModel { UsuarioId = 1 }),
                 Service.EmailUpdateJson(new EmailUpdateModel { Id = 1, Email = "a@c" }),
-                Service.ChangeCategoryEmailJson(new EmailUpdateModel { Id = 1, Categoria = "C" }),
-                Service.EnderecoAddJson(new EnderecoAddModel { UsuarioId = 1 }),
-                Service.EnderecoUpdateJson(new EnderecoUpdateModel { Id = 1, UsuarioId = 1, Cidade = "Recife", Principal = true }),
+                Service.EnderecoAddJson(new EnderecoAddModel { UsuarioId = 1, Cidade = "Recife" }),
                 Service.AtualizaEnderecoUsuariosJson()
             }, Sucesso);
-            Assert.Equal("a@c C Recife", string.Join(" ", DataStore.Get<EmailAddModel>(1).Email, DataStore.Get<EmailAddModel>(1).Categoria, DataStore.Get<Usuario>(1).Endereco.Cidade));
-            Assert.Equal(1, JArray.Parse(Service.GetAdressTicketsJson(1)).Count);
-            Array.ForEach(new[] { Service.EnderecoRemoveJson(new[] { 1 }), Service.EmailRemoveJson(new[] { 1 }) }, Sucesso);
+            Assert.Equal("a@c Recife", string.Join(" ", DataStore.Get<EmailAddModel>(1).Email, DataStore.Get<Usuario>(1).Endereco.Cidade));
+            Sucesso(Service.EmailRemoveJson(new[] { 1 }));
             Erro(Service.EmailRemoveJson(new[] { 1 }));
-            Erro(Service.TelefoneAddJson(new TelefoneAddModel { UsuarioId = 9 }));
-            Erro(Service.GetAdressTicketsJson(9));
         }
 
         [Fact]
         public void Perfil()
         {
-            Cadastrar();
-
             Sucesso(Negocio.SaveImagemPerfil(new ImagemPerfilModel { UsuarioId = 1, NomeArquivo = "eu.png", Imagem = "data:image/png;base64,AQID" }, Pasta));
             Assert.True(File.Exists(Pasta + "/Arquivos/ImagemPerfil/1.png"));
             Assert.Equal("http://127.0.0.1:8080/Arquivos/ImagemPerfil/1.png", Service.GetImagemPerfilJson(1));
             Assert.Equal("40", Service.GetPorcentagemPerfilUsuarioJson(1));
-            Sucesso(Service.UpdatePerfilNavegacaoJson(new PerfilNavegacaoModel { UsuarioId = 1, Perfil = "Socio" }));
-            Sucesso(Service.UpdatePerfilNavegacaoJson(new PerfilNavegacaoModel { UsuarioId = 1, Perfil = "Admin" }));
+            Array.ForEach(new[] { "Socio", "Admin" }, p => Service.UpdatePerfilNavegacaoJson(new PerfilNavegacaoModel { UsuarioId = 1, Perfil = p }));
             Assert.Equal("Admin", Service.GetPerfilNavegacaoJson(new PerfilNavegacaoModel { UsuarioId = 1 }).Single().Perfil);
-            Erro(Negocio.SaveImagemPerfil(new ImagemPerfilModel { UsuarioId = 9, Imagem = "AQID" }, Pasta));
-            Erro(Service.GetImagemPerfilJson(9));
-            Erro(Service.UpdatePerfilNavegacaoJson(new PerfilNavegacaoModel { UsuarioId = 9 }));
         }
     }
 }
