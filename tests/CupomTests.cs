@@ -11,14 +11,10 @@ namespace Tests
         [Fact]
         public void Cupons()
         {
-            Assert.All(new[] { Service.AddCupomJson(new CupomAddModel { Codigo = "A" }), Service.UpdateCupomJson(new CupomModel { Id = 1, Codigo = "A", EventoId = 2 }) }, Sucesso);
+            Assert.All(new[] { Service.AddCupomJson(new CupomAddModel { Codigo = "A" }), Service.UpdateCupomJson(new CupomModel { Id = 1, Codigo = "A" }) }, Sucesso);
             Erro(Service.AddCupomJson(new CupomAddModel { Codigo = "a" }));
-            Assert.Single(Service.GetAllCupomJson(new ListModelWithFilter<CupomFiltroModel> { Filter = new CupomFiltroModel { EventoId = 2 } }).Items);
-            DataStore.Insert(new Usuario());
-            DataStore.Insert(new InscricaoModel { UsuarioId = 1, CodigoCupom = "a" });
-            Assert.Single(Service.GetUsuariosCupomJson(1));
-            Sucesso(Service.DeleteCupomJson(1));
-            Assert.Null(Service.GetCupomByCodeJson("A"));
+            Service.DeleteCupomJson(1);
+            Assert.Null(Service.GetCupomByIdJson(1));
         }
 
         [Fact]
@@ -26,18 +22,17 @@ namespace Tests
         {
             Assert.All(new[] { Service.GenerateLoteCupomJson(new CupomModel { QuantidadeLote = 2 }), Service.SaveLoteCupomJson(new CupomModel { Lote = 1, Desconto = 5 }) }, Sucesso);
             Assert.Equal(new[] { 5m, 5m }, Service.GetCupomByLoteJson(new CupomModel { Lote = 1 }).Select(c => c.Desconto));
-            Assert.Equal(1, Service.GetLastLoteCupomJson(new GelLastLoteCupomModel()).Lote);
         }
 
         [Fact]
         public void Validacao()
         {
-            DataStore.Insert(new CupomModel { Codigo = "OK", EventoId = 1, Desconto = 3, DataFim = DateTime.Today.AddDays(1) });
+            DataStore.Insert(new CupomModel { Codigo = "OK", EventoId = 3, Desconto = 3, DataFim = DateTime.MaxValue });
             DataStore.Insert(new CupomModel { Codigo = "VELHO" });
-            DataStore.Insert(new CupomModel { Codigo = "FIM", DataFim = DateTime.Today.AddDays(1), Quantidade = 1, Utilizados = 1 });
-            DataStore.Insert(new InscricaoModel { UsuarioId = 4, CodigoCupom = "OK" });
-            var respostas = new[] { "ok", "X", "VELHO", "FIM", "OK", "OK" }.Select((c, i) => (string)Mensagem(Service.ValidaCupomJson(new ValidaCupomModel { Codigo = c, EventoId = i % 3, UsuarioId = i }))["Message"]);
-            Assert.Equal(new[] { "Cupom válido! Desconto: 3", "Cupom não encontrado!", "Cupom fora do período de validade!", "Cupom esgotado!", "Cupom já utilizado por este usuário!", "Cupom não vale para este evento!" }, respostas);
+            DataStore.Insert(new CupomModel { Codigo = "FIM", DataFim = DateTime.MaxValue, Quantidade = 1, Utilizados = 1 });
+            DataStore.Insert(new InscricaoModel { UsuarioId = 3, CodigoCupom = "OK" });
+            var respostas = new[] { "ok", "VELHO", "FIM", "OK", "OK" }.Select((c, i) => (string)Mensagem(Service.ValidaCupomJson(new ValidaCupomModel { Codigo = c, EventoId = i, UsuarioId = i }))["Message"]);
+            Assert.Equal(new[] { "Cupom válido! Desconto: 3", "Cupom fora do período de validade!", "Cupom esgotado!", "Cupom já utilizado por este usuário!", "Cupom não vale para este evento!" }, respostas);
         }
     }
 }

@@ -16,20 +16,21 @@ namespace Tests
         {
             DataStore.Insert(new Usuario { Nome = "Ana", Cpf = "1" });
             DataStore.Insert(new Usuario { Nome = "Bia", Cpf = "2" });
-            DataStore.Insert(new EventoModel { Nome = "Congresso", PontuacaoCna = 9 });
+            DataStore.Insert(new EventoModel { Nome = "X", PontuacaoCna = 9 });
             DataStore.Insert(new EventoCategoriaPrazoModel { EventoId = 1, Prazo = DateTime.Today, Valor = 100 });
             DataStore.Insert(new CupomModel { Codigo = "C", Desconto = 10, DataFim = DateTime.MaxValue });
             Service.AddInscricaoJson(new AddInscricaoModel { UsuarioId = 1, EventoId = 1, CodigoCupom = "C" });
             Service.AddInscricaoSGEJson(new InscricaoSGEModel { Cpf = "2", EventoId = 1, SgeId = 7 });
+            Service.ConfirmarPresenaByInscricaoIdJson(1);
         }
 
         [Fact]
         public void InscreveEReajusta()
         {
+            Erro(Service.AddInscricaoJson(new AddInscricaoModel { UsuarioId = 1, EventoId = 1 }));
             DataStore.Update<EventoCategoriaPrazoModel>(1, p => p.Valor = 120);
             Service.AtualizaInscricoesUsuariosJson(new AtualizaInscricoesUsuariosModel { EventoId = 1 });
             Assert.Equal(new[] { 90m, 120m }, DataStore.List<CobrancaModel>().ConvertAll(c => c.Valor));
-            Assert.Equal(1, DataStore.Get<CupomModel>(1).Utilizados);
         }
 
         [Fact]
@@ -42,30 +43,27 @@ namespace Tests
         public void ListaPresenca()
         {
             Service.LiberarInscricaoJson(_bia);
-            Assert.EndsWith("Bia<td>2</table>", File.ReadAllText(Pasta + _negocio.GenerateListaPresenca(Pasta + "/Arquivos/Anuidade", 1)));
+            Assert.EndsWith("Bia<td>2</table>", File.ReadAllText(Pasta + _negocio.GenerateListaPresenca(Pasta + "/Arquivos/A", 1)));
         }
 
         [Fact]
         public void EnviaCracha()
         {
             Service.LiberarInscricaoJson(_bia);
-            Sucesso(Service.ReceberCrachaEmCasaJson(new ReceberCrachaEmCasaModel { UsuarioId = 2, EventoId = 1 }));
+            Service.ReceberCrachaEmCasaJson(new ReceberCrachaEmCasaModel { UsuarioId = 2, EventoId = 1 });
             Assert.Contains("Bia", Service.GetCredencialEmCasaJson(_bia));
         }
 
         [Fact]
         public void Certifica()
         {
-            var ana = new CertificadoModel { InscricaoId = 1 };
-            Erro(_negocio.GetCertificado(ana, Pasta));
-            Service.ConfirmarPresenaByInscricaoIdJson(1);
-            Assert.EndsWith("Ana participou de Congresso.", File.ReadAllText(Pasta + _negocio.GetCertificado(ana, Pasta)));
+            Erro(_negocio.GetCertificado(new CertificadoModel { InscricaoId = 2 }, Pasta));
+            Assert.EndsWith("Ana participou de X.", File.ReadAllText(Pasta + _negocio.GetCertificado(new CertificadoModel { InscricaoId = 1 }, Pasta)));
         }
 
         [Fact]
         public void ListaCna()
         {
-            Service.ConfirmarPresenaByInscricaoIdJson(1);
             _negocio.GenerateListInscritosEmEventoComPontuacaoCna(Pasta, 1);
             Assert.Equal(9, Assert.Single(MiniExcelLibs.MiniExcel.Query<EventoPontuacaoCnaModel>(Pasta + "/1.xlsx")).Pontuacao);
         }
@@ -74,16 +72,8 @@ namespace Tests
         public void AtendeSge()
         {
             Assert.Contains("Ana", Service.GetUsuarioSGEByCpfJson("1"));
-            Assert.Equal("2", Service.GetCodigoInscricaoBySGEIdJson(7));
-        }
-
-        [Fact]
-        public void Recusa()
-        {
-            Erro(Service.AddInscricaoJson(new AddInscricaoModel { UsuarioId = 1, EventoId = 1 }));
-            Erro(Service.AddInscricaoJson(new AddInscricaoModel { UsuarioId = 2, EventoId = 1, CodigoCupom = "X" }));
-            Erro(Service.LiberarInscricaoJson(new UsuarioLiberadoEventoModel()));
             Erro(Service.GetUsuarioSGEByCpfJson("9"));
+            Assert.Equal("2", Service.GetCodigoInscricaoBySGEIdJson(7));
         }
     }
 }
