@@ -8,7 +8,7 @@ namespace Data.Entities
     using Newtonsoft.Json;
 
     /// <summary>
-    /// Guarda as linhas de cada tipo em App_Data/&lt;Tipo&gt;.json (pasta do setting DataPath).
+    /// Guarda as linhas de cada tipo em App_Data/&lt;Tipo&gt;.json (pasta do setting DataPath); o último Id dado fica em &lt;Tipo&gt;.json.id.
     /// </summary>
     public static class DataStore
     {
@@ -57,7 +57,10 @@ namespace Data.Entities
             lock (_lock)
             {
                 var linhas = Ler<T>();
-                typeof(T).GetProperty("Id").SetValue(linha, linhas.Count == 0 ? 1 : linhas.Max(l => Id(l)) + 1);
+                var ultimoId = Arquivo<T>() + ".id";
+                var id = Math.Max(File.Exists(ultimoId) ? int.Parse(File.ReadAllText(ultimoId)) : 0, linhas.Count == 0 ? 0 : linhas.Max(l => Id(l))) + 1;
+                File.WriteAllText(ultimoId, id.ToString());
+                typeof(T).GetProperty("Id").SetValue(linha, id);
                 linhas.Add(linha);
                 Gravar(linhas);
                 return linha;
