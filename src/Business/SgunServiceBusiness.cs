@@ -100,7 +100,7 @@ namespace WebServiceBusiness
         {
             var cupom = DataStore.List<CupomModel>().FirstOrDefault(c => string.Equals(c.Codigo, codigo, StringComparison.OrdinalIgnoreCase));
             motivo = cupom == null ? "Cupom não encontrado!"
-                : DateTime.Now < cupom.DataInicio || DateTime.Now > cupom.DataFim ? "Cupom fora do período de validade!"
+                : DateTime.Now < cupom.DataInicio || DateTime.Today > cupom.DataFim ? "Cupom fora do período de validade!"
                 : cupom.Quantidade > 0 && cupom.Utilizados >= cupom.Quantidade ? "Cupom esgotado!"
                 : cupom.EventoId > 0 && eventoId > 0 && cupom.EventoId != eventoId ? "Cupom não vale para este evento!"
                 : null;
