@@ -20,7 +20,7 @@ namespace Tests
         [Fact]
         public void Lotes()
         {
-            Assert.All(new[] { Service.GenerateLoteCupomJson(new CupomModel { QuantidadeLote = 2 }), Service.SaveLoteCupomJson(new CupomModel { Lote = 1, Desconto = 5 }) }, Sucesso);
+            Assert.All(new[] { Service.GenerateLoteCupomJson(new CupomModel { QuantidadeLote = 2 }), Service.SaveLoteCupomJson(new CupomModel { Lote = 1, Desconto = 5 }), Service.SaveLoteCupomJson(new CupomModel { QuantidadeLote = 1 }) }, Sucesso);
             Assert.Equal(new[] { 5m, 5m }, Service.GetCupomByLoteJson(new CupomModel { Lote = 1 }).Select(c => c.Desconto));
         }
 

@@ -12,7 +12,7 @@ namespace Tests
         public EventoTests()
         {
             DataStore.Insert(new EventoModel());
-            DataStore.Insert(new Usuario { Cpf = "1", Categoria = 3, Socio = true });
+            DataStore.Insert(new Usuario { Cpf = "1", Categoria = 3, Socio = true, AssociadosIds = new List<int> { 1 } });
             DataStore.Insert(new InscricaoModel { EventoId = 1, UsuarioId = 1, Paga = true });
         }
 
@@ -33,6 +33,8 @@ namespace Tests
             Service.RemoveEventoCategoriaPrazoJson(new[] { 1 });
             Assert.Equal(2, Service.GetCategoriaInscricaoToUsuarioInEventoJson(new UsuarioAndEventoModel { UsuarioId = 1, EventoId = 1 }).Id);
             Assert.Single(Service.GetListNaoAssociadosAndAssociadosByEventoJson(1).Associados);
+            DataStore.Insert(new AssociadoModel { Nome = "A" });
+            Assert.Equal("A", Service.GetListEventoAssociadoNaoAssociadoByEventoIdJson(1).Associados.Single().Nome);
             Erro(Service.AddEventoCategoriaPrazoJson(new EventoCategoriaPrazoAddModel()));
         }
 

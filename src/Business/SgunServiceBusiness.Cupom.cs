@@ -41,7 +41,7 @@ namespace WebServiceBusiness
 
         public string SaveLoteCupom(CupomModel model)
         {
-            return Resposta(DataStore.UpdateAll<CupomModel>(c => c.Lote == model.Lote, c =>
+            return model.Lote == 0 ? GenerateLoteCupom(model) : Resposta(DataStore.UpdateAll<CupomModel>(c => c.Lote == model.Lote, c =>
             {
                 c.EventoId = model.EventoId;
                 c.Desconto = model.Desconto;

@@ -82,7 +82,8 @@ namespace WebServiceBusiness
 
         public AssociadosNaoAssociadosModel GetListEventoAssociadoNaoAssociadoByEventoId(int eventoId)
         {
-            return Converter<AssociadosNaoAssociadosModel>(GetListNaoAssociadosAndAssociadosByEvento(eventoId));
+            var u = Inscritos(i => i.EventoId == eventoId).Select(x => x.U).ToList();
+            return new AssociadosNaoAssociadosModel { Associados = GetAllAssociados().FindAll(a => u.Any(x => x.AssociadosIds?.Contains(a.Id) == true)), NaoAssociados = GetAllNaoAssociados().FindAll(a => u.Any(x => x.NaoAssociadosIds?.Contains(a.Id) == true)) };
         }
 
         public EventoCategoriaPrazoModel GetCategoriaInscricaoToUsuarioInEvento(UsuarioAndEventoModel model)
