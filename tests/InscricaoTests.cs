@@ -15,7 +15,7 @@ namespace Tests
         public InscricaoTests()
         {
             DataStore.Insert(new Usuario { Nome = "Ana", Cpf = "1" });
-            DataStore.Insert(new Usuario { Nome = "Bia", Cpf = "2" });
+            DataStore.Insert(new Usuario { Nome = "Bia", Cpf = "2", Senha = "h" });
             DataStore.Insert(new EventoModel { Nome = "X", PontuacaoCna = 9 });
             DataStore.Insert(new EventoCategoriaPrazoModel { EventoId = 1, Prazo = DateTime.Today, Valor = 100 });
             DataStore.Insert(new CupomModel { Codigo = "C", Desconto = 10, DataFim = DateTime.MaxValue });
@@ -37,6 +37,8 @@ namespace Tests
         public void LeInscricoes()
         {
             Assert.Equal("Bia", Service.GetUsuarioByInscricaoIdJson(2).Nome);
+            DataStore.Update<InscricaoModel>(2, i => i.Paga = true);
+            Assert.Null(Assert.Single(Service.GetUsuariosWithInscricoesPagaJson(1)).Senha);
         }
 
         [Fact]

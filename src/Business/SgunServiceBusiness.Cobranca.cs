@@ -25,7 +25,7 @@ namespace WebServiceBusiness
         {
             return (from c in DataStore.List<CobrancaModel>()
                     join u in DataStore.List<Usuario>() on c.UsuarioId equals u.Id
-                    where Contem(u.Nome, filtroModel.Busca) && Contem(c.Status, filtroModel.Status)
+                    where Contem(u.Nome, filtroModel?.Busca) && Contem(c.Status, filtroModel?.Status)
                     select new CobrancaListaModel { Cobranca = c, Nome = u.Nome }).ToList();
         }
 
@@ -104,8 +104,8 @@ namespace WebServiceBusiness
         public RetornoProcessoDePagamentoModel ProcessPagamento(string token, DadosPagamentoModel dados)
         {
             var c = PorToken(token);
-            var forma = dados.FormaPagamento ?? "Boleto";
-            var t = Recusa(c) == null ? Gateway(forma, g => g.CriarTransacao(forma, token, c.Valor - c.ValorPago, dados.TokenCartao)) : null;
+            var forma = dados?.FormaPagamento ?? "Boleto";
+            var t = Recusa(c) == null ? Gateway(forma, g => g.CriarTransacao(forma, token, c.Valor - c.ValorPago, dados?.TokenCartao)) : null;
             DataStore.Update<CobrancaModel>(t == null ? 0 : c.Id, x => { x.LinkBoleto = t.Link; x.FormaPagamento = forma; });
             return new RetornoProcessoDePagamentoModel { Sucesso = t != null, UrlBoleto = t?.Link, Mensagem = Recusa(c) ?? "Aguardando pagamento." };
         }

@@ -70,7 +70,7 @@ namespace WebServiceBusiness
 
         public string GetUsuarioSGEByCpf(string model)
         {
-            var u = DataStore.List<Usuario>().Find(x => x.Cpf == model);
+            var u = DataStore.List<Usuario>().Find(x => model != null && x.Cpf == model);
             return u == null ? Erro("CPF não cadastrado!") : JsonConvert.SerializeObject(Converter<Model.UsuarioSGEModel>(u));
         }
 
@@ -91,7 +91,7 @@ namespace WebServiceBusiness
 
         public string AddInscricaoCursosSGE(InscricaoSGEModel model)
         {
-            return Sucesso(model.CursosIds.Count(c => AddInscricao(new AddInscricaoModel { Cpf = model.Cpf, EventoId = c }).Contains("Success")) + " inscrições!");
+            return Sucesso(model.CursosIds.Count(c => AddInscricao(new AddInscricaoModel { UsuarioId = model.UsuarioId, Cpf = model.Cpf, EventoId = c }).Contains("Success")) + " inscrições!");
         }
 
         public string GetCodigoInscricaoBySGEId(int model)
@@ -126,7 +126,7 @@ namespace WebServiceBusiness
             {
                 return Erro(motivo ?? "Sem preço ou já inscrito!");
             }
-            var valor = preco.Valor - (cupom?.Desconto ?? 0);
+            var valor = Math.Max(0, preco.Valor - (cupom?.Desconto ?? 0));
             var inscricao = DataStore.Insert(new InscricaoModel { UsuarioId = usuario.Id, EventoId = model.EventoId, Data = DateTime.Now, Valor = valor, Paga = valor <= 0, CodigoCupom = cupom?.Codigo, SgeId = model.SgeId });
             DataStore.Update<InscricaoModel>(inscricao.Id, i => i.CobrancaId = NovaCobranca(usuario.Id, valor, "Inscrição", i.Id, 0).Id);
             DataStore.Update<CupomModel>(cupom?.Id ?? 0, c => c.Utilizados++);
@@ -220,7 +220,7 @@ namespace WebServiceBusiness
 
         public List<UsuarioModel> GetUsuariosWithInscricoesPaga(int model)
         {
-            return Converter<List<UsuarioModel>>(Inscritos(i => i.EventoId == model && i.Paga).Select(x => x.U));
+            return Inscritos(i => i.EventoId == model && i.Paga).Select(x => ModeloUsuario(x.U)).ToList();
         }
         #endregion
 
@@ -289,7 +289,7 @@ namespace WebServiceBusiness
 
         public string GetCredencialPreInscrito(EventoCredencialModel model)
         {
-            var x = Inscritos(i => i.EventoId == model.EventoId && (i.Paga || i.Liberada)).FirstOrDefault(y => y.U.Cpf == model.Cpf || y.I.UsuarioId == model.UsuarioId && y.I.CrachaEmCasa);
+            var x = Inscritos(i => i.EventoId == model.EventoId && (i.Paga || i.Liberada)).FirstOrDefault(y => model.Cpf != null && y.U.Cpf == model.Cpf || y.I.UsuarioId == model.UsuarioId && y.I.CrachaEmCasa);
             return x.I == null ? Erro("Inscrição não encontrada!") : JsonConvert.SerializeObject(new { x.U.Nome, Evento = x.E.Nome, x.I.Acompanhantes });
         }
 
