@@ -45,8 +45,15 @@ namespace Tests
         public void Boletos()
         {
             Erro(Service.GenerateSegundaViaBoletoJson(_token));
+            DataStore.Insert(new BeneficiarioBoletoModel { Banco = "001" });
             DataStore.Insert(new BeneficiarioBoletoModel { Banco = "237", Agencia = "1234-5", Conta = "0012345-6", Carteira = "09" });
-            DataStore.Update<CobrancaModel>(1, c => c.DataVencimento = new DateTime(2030, 1, 1));
+            DataStore.Insert(new InscricaoModel { EventoId = 7 });
+            DataStore.Insert(new BeneficiariosBoletoEventoModel { EventoId = 7, BeneficiarioId = 2 });
+            DataStore.Update<CobrancaModel>(1, c =>
+            {
+                c.DataVencimento = new DateTime(2030, 1, 1);
+                c.InscricaoId = 1;
+            });
             Assert.Contains("23791.23405 90000.000001 01001.234507 4 27740000015050", File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + Service.GenerateSegundaViaBoletoJson(_token)));
             Service.GenerateNovaViaBoletoByIdJson(1);
             Assert.Equal(DateTime.Today.AddDays(5), Service.GetCobrancaJson(1).DataVencimento);

@@ -293,7 +293,10 @@ namespace WebServiceBusiness
 
         private string Boleto(CobrancaModel c, bool nova)
         {
-            var b = DataStore.List<BeneficiarioBoletoModel>().FirstOrDefault();
+            var evento = DataStore.Get<InscricaoModel>(c?.InscricaoId ?? 0)?.EventoId;
+            var anuidade = DataStore.Get<AnuidadeGeradaModel>(c?.AnuidadeGeradaId ?? 0)?.AnuidadeId;
+            var vinculo = DataStore.List<BeneficiariosBoletoEventoModel>().Find(v => v.EventoId == evento)?.BeneficiarioId ?? DataStore.List<BeneficiariosBoletoAnuidadeModel>().Find(v => v.AnuidadeId == anuidade)?.BeneficiarioId;
+            var b = DataStore.Get<BeneficiarioBoletoModel>(vinculo ?? 0) ?? DataStore.List<BeneficiarioBoletoModel>().FirstOrDefault();
             if (Recusa(c) != null || b == null)
             {
                 return Erro(Recusa(c) ?? "Beneficiário não cadastrado!");
