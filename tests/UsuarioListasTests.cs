@@ -59,8 +59,10 @@ namespace Tests
         public void PlanilhaPec()
         {
             Planilha.Gravar(Pasta + "/c.xlsx", new[] { new { Cpf = "111", Categoria = 5 } });
-            Sucesso(new SgunServiceBusiness(false).UploadCategoriaPEC(new UploadCategoriaModel { Arquivo = Convert.ToBase64String(File.ReadAllBytes(Pasta + "/c.xlsx")) }, Pasta));
+            var planilha = new UploadCategoriaModel { Arquivo = Convert.ToBase64String(File.ReadAllBytes(Pasta + "/c.xlsx")) };
+            Sucesso(new SgunServiceBusiness(false).UploadCategoriaPEC(planilha, Pasta));
             Assert.Equal(5, DataStore.Get<Usuario>(1).Categoria);
+            Assert.Contains("\"0 ", new SgunServiceBusiness(false).UploadCategoriaPEC(planilha, Pasta));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using Business.Business;
 using Data.Entities;
 using SgunModels.Models;
 using WebServiceBusiness;

@@ -8,7 +8,6 @@ namespace WebServiceBusiness
     using Data.Entities;
     using Newtonsoft.Json;
     using SgunModels.Models;
-    using SgunModels.Reports;
 
     public partial class SgunServiceBusiness
     {

@@ -4,11 +4,9 @@ namespace WebServiceBusiness
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using Business.Business;
     using Business.Utils;
     using Data.Entities;
     using SgunModels.Models;
-    using SgunModels.Reports;
 
     public partial class SgunServiceBusiness
     {
@@ -136,15 +134,16 @@ namespace WebServiceBusiness
         public string GravaDocumentoResidente(GravaDocumentoResidenteModel model, string serverPath)
         {
             var nome = model.UsuarioId + "_" + Path.GetFileName(model.NomeArquivo);
+            var conteudo = Convert.FromBase64String(model.Arquivo);
             if (DataStore.Update<Usuario>(model.UsuarioId, u =>
             {
                 u.DocumentoResidente = "/Arquivos/Residentes/" + nome;
                 u.DocumentoAprovado = false;
             }) == null)
             {
-                return Erro("Usuário não encontrado!");
+                return Erro(SemUsuario);
             }
-            GravarArquivo(serverPath + "/Arquivos/Residentes", nome, Convert.FromBase64String(model.Arquivo));
+            GravarArquivo(serverPath + "/Arquivos/Residentes", nome, conteudo);
             return Sucesso("Documento enviado!");
         }
 
@@ -211,7 +210,7 @@ namespace WebServiceBusiness
                 return Erro("Sem planilha!");
             }
             var categorias = Planilha.Ler(model.Arquivo).Select(l => l.Values.ToArray()).GroupBy(l => l[0] + "").ToDictionary(g => g.Key, g => Convert.ToInt32(g.Last()[1]));
-            var total = DataStore.UpdateAll<Usuario>(u => u.Cpf != null && categorias.ContainsKey(u.Cpf), u => u.Categoria = categorias[u.Cpf]);
+            var total = DataStore.UpdateAll<Usuario>(u => u.Cpf != null && categorias.ContainsKey(u.Cpf) && categorias[u.Cpf] != u.Categoria, u => u.Categoria = categorias[u.Cpf]);
             return Sucesso(total + " usuário(s) atualizado(s)!");
         }
         #endregion
@@ -233,7 +232,7 @@ namespace WebServiceBusiness
 
         public string ConfirmaSocio(string model)
         {
-            return DataStore.UpdateAll<Usuario>(u => model != null && u.Cpf == model, u => u.Socio = true) > 0 ? Sucesso("Sócio confirmado!") : Erro("Usuário não encontrado!");
+            return DataStore.UpdateAll<Usuario>(u => model != null && u.Cpf == model, u => u.Socio = true) > 0 ? Sucesso("Sócio confirmado!") : Erro(SemUsuario);
         }
         #endregion
 
@@ -243,7 +242,7 @@ namespace WebServiceBusiness
         {
             if (DataStore.Get<Usuario>(model.UsuarioId) == null)
             {
-                return Erro("Usuário não encontrado!");
+                return Erro(SemUsuario);
             }
             DataStore.Insert(model);
             return Sucesso("Observação salva!");
