@@ -27,6 +27,8 @@ namespace Tests
         {
             Erro(Negocio.SaveUser(new AssociacaoModel { Cpf = "111", Email = "b@x" }, Pasta));
             Erro(Negocio.SaveUser(new AssociacaoModel { Cpf = "9", Email = "A@x" }, Pasta));
+            Sucesso(Negocio.SaveUser(new AssociacaoModel { Cpf = "8", Email = "c@x", Pec = true, DocumentoAprovado = true }, Pasta));
+            Assert.False(DataStore.Get<Usuario>(2).Pec || DataStore.Get<Usuario>(2).DocumentoAprovado);
         }
 
         [Fact]

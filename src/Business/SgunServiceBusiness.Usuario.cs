@@ -37,9 +37,8 @@ namespace WebServiceBusiness
 
         public string AddUserPEC(NovoUsuarioPECModel model)
         {
-            model.Pec = true;
             var usuario = UsuarioPorCpf(model.Cpf);
-            return usuario == null ? SaveUser(model, null) : AlterarUsuario(usuario.Id, u => u.Pec = true);
+            return usuario == null ? CadastrarUsuario(model, true) : AlterarUsuario(usuario.Id, u => u.Pec = true);
         }
         #endregion
 
@@ -77,17 +76,16 @@ namespace WebServiceBusiness
 
         public string SaveUser(AssociacaoModel model, string serverPath)
         {
+            return CadastrarUsuario(model, false);
+        }
+
+        private static string CadastrarUsuario(UsuarioModel model, bool pec)
+        {
             if (UsuarioPorCpf(model.Cpf) != null || UsuarioPorLogin(model.Email) != null)
             {
                 return Erro("CPF ou login já cadastrado!");
             }
-            var usuario = Converter<Usuario>(model);
-            usuario.Login = model.Email;
-            usuario.Senha = HashSenha(model.Senha);
-            usuario.Guid = Guid.NewGuid();
-            usuario.DataCadastro = DateTime.Now;
-            usuario.Token = usuario.CodigoSenha = null;
-            DataStore.Insert(usuario);
+            DataStore.Insert(new Usuario { Nome = model.Nome, Cpf = model.Cpf, Email = model.Email, Login = model.Email, Senha = HashSenha(model.Senha), Categoria = model.Categoria, AplicacaoId = model.AplicacaoId, Pec = pec, Guid = Guid.NewGuid(), DataCadastro = DateTime.Now });
             return Sucesso("Usuário cadastrado com sucesso!");
         }
 
