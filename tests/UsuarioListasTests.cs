@@ -12,12 +12,14 @@ namespace Tests
     {
         public UsuarioListasTests()
         {
-            DataStore.Insert(new Usuario { Cpf = "111", Tipo = "Socio", Agregado = true, CategoriaAgregado = 7 });
+            DataStore.Insert(new Usuario { Cpf = "111", Agregado = true, CategoriaAgregado = 7 });
         }
 
         [Fact]
         public void Buscas()
         {
+            Assert.Empty(Service.GetUserSocioByAutocompleteJson("11", 9));
+            Sucesso(Service.ConfirmaSocioJson("111"));
             Assert.Single(Service.GetUserSocioByAutocompleteJson("11", 9));
         }
 

@@ -284,7 +284,7 @@ namespace WebServiceBusiness
 
         private static IEnumerable<Usuario> Filtrar(UsuarioFiltroModel filtro, string busca, bool email)
         {
-            return DataStore.List<Usuario>().Where(u => (filtro?.Tipo ?? u.Tipo) == u.Tipo && (filtro?.Categoria ?? u.Categoria) == u.Categoria && (Contem(u.Nome, busca) || Contem(u.Cpf, busca) || email && Contem(u.Email, busca)))
+            return DataStore.List<Usuario>().Where(u => (filtro?.Tipo == "Socio" ? u.Socio : (filtro?.Tipo ?? u.Tipo) == u.Tipo) && (filtro?.Categoria ?? u.Categoria) == u.Categoria && (Contem(u.Nome, busca) || Contem(u.Cpf, busca) || email && Contem(u.Email, busca)))
                 .OrderBy(u => u.Nome);
         }
 
