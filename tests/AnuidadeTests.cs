@@ -43,7 +43,7 @@ namespace Tests
         public void AnuidadesGeradas()
         {
             Assert.Null(Service.GenerateAnuidadeUnicaJson(new GeraAnuidadeModel { AnuidadeId = 1, UsuarioId = 1 }));
-            Assert.NotNull(Service.GenerateAnuidadeUnicaJson(new GeraAnuidadeModel { AnuidadeId = 1, UsuarioId = 2 }));
+            Assert.True(Service.GenerateAnuidadeUnicaJson(new GeraAnuidadeModel { AnuidadeId = 1, UsuarioId = 2 }).Sucesso);
             Assert.Equal(300, Service.GetListAnuidadeGeradaByUsuarioIdJson(2).Single().Valor);
             DataStore.Update<AnuidadeGeradaModel>(1, a => a.Paga = true);
             Service.DeleteListAnuidadeGeradaJson(new[] { 1, 2 });

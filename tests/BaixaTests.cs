@@ -23,6 +23,7 @@ namespace Tests
         {
             var linha = $"{1,-70}00000000123{"06150325",35}{5000,150}{"\n",135}";
             new SgunServiceBusiness(false).ProcessArquivoDeRetorno(new CnabSendModel { Arquivo = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(linha + linha.Replace("123", "999"))) }, Pasta);
+            Erro(new SgunServiceBusiness(false).ProcessArquivoDeRetorno(new CnabSendModel { Arquivo = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(linha.Replace("5000", "5x00"))) }, Pasta));
             Assert.True(DataStore.Get<InscricaoModel>(1).Paga);
             Assert.Equal("999: Cobrança não encontrada!", Service.GetCnabByIdJson(1).Linhas[1]);
         }

@@ -228,7 +228,8 @@ namespace WebServiceBusiness
         {
             var anuidade = DataStore.Get<AnuidadeModel>(model.AnuidadeId);
             var usuario = DataStore.Get<Usuario>(model.UsuarioId);
-            return Converter<RetornoProcessoDePagamentoModel>(anuidade == null || usuario == null || GetListAnuidadeGeradaByAnuidadeId(anuidade.Id).Any(a => a.UsuarioId == usuario.Id) ? null : NovaAnuidadeGerada(anuidade, usuario));
+            var c = anuidade == null || usuario == null || GetListAnuidadeGeradaByAnuidadeId(anuidade.Id).Any(a => a.UsuarioId == usuario.Id) ? null : NovaAnuidadeGerada(anuidade, usuario);
+            return c == null ? null : new RetornoProcessoDePagamentoModel { Sucesso = true, Token = c.Token };
         }
         #endregion
 
@@ -317,7 +318,7 @@ namespace WebServiceBusiness
 
         public string ConvertXmlToHtmlTableByPath(string path)
         {
-            var linhas = File.Exists(path) ? XDocument.Load(path).Root.Elements().ToList() : null;
+            var linhas = File.Exists(path) || File.Exists(path = AppDomain.CurrentDomain.BaseDirectory + "Arquivos/RepasseFebrasgo/" + Path.GetFileName(path)) ? XDocument.Load(path).Root.Elements().ToList() : null;
             return linhas == null ? Erro("Arquivo não encontrado!") : new XElement("table", linhas.Take(1).Select(l => new XElement("tr", l.Elements().Select(e => new XElement("th", e.Name.LocalName)))),
                 linhas.Select(l => new XElement("tr", l.Elements().Select(e => new XElement("td", e.Value))))).ToString();
         }

@@ -42,19 +42,20 @@ namespace WebServiceBusiness
         public string ProcessArquivoDeRetorno(CnabSendModel model, string serverPath)
         {
             byte[] conteudo;
+            List<(string n, decimal v, DateTime d)> t;
             try
             {
                 conteudo = Convert.FromBase64String(model.Arquivo ?? "");
+                t = (from l in Encoding.ASCII.GetString(conteudo).Split('\n')
+                     where l.Length >= 400 && l[0] == '1' && l.Substring(108, 2) == "06"
+                     select (l.Substring(70, 11).TrimStart('0'), decimal.Parse(l.Substring(253, 13)) / 100, DateTime.ParseExact(l.Substring(110, 6), "ddMMyy", null))).ToList();
             }
             catch (FormatException)
             {
                 return Erro("Arquivo inválido!");
             }
             GravarArquivo(Path.Combine(serverPath, "Arquivos", "Retorno"), DateTime.Now.Ticks + ".ret", conteudo);
-            var linhas = (from l in Encoding.ASCII.GetString(conteudo).Split('\n')
-                          where l.Length >= 400 && l[0] == '1' && l.Substring(108, 2) == "06"
-                          let n = l.Substring(70, 11).TrimStart('0')
-                          select n + ": " + (Baixar(DataStore.List<CobrancaModel>().FirstOrDefault(c => c.NossoNumero?.TrimStart('0') == n), decimal.Parse(l.Substring(253, 13)) / 100, DateTime.ParseExact(l.Substring(110, 6), "ddMMyy", null), "Boleto") ?? "baixada")).ToList();
+            var linhas = t.Select(x => x.n + ": " + (Baixar(DataStore.List<CobrancaModel>().FirstOrDefault(c => c.NossoNumero?.TrimStart('0') == x.n), x.v, x.d, "Boleto") ?? "baixada")).ToList();
             DataStore.Insert(new CnabModel { Nome = model.Nome, Data = DateTime.Now, Linhas = linhas });
             return Sucesso("Arquivo processado! " + string.Join(" ", linhas));
         }

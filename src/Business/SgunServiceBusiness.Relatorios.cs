@@ -54,7 +54,7 @@ namespace WebServiceBusiness
 
         public string GetRelCupons(CupomFiltroModel model)
         {
-            return Relatorio(DataStore.List<CupomModel>());
+            return Relatorio(DataStore.List<CupomModel>().Where(c => model.EventoId == 0 || c.EventoId == model.EventoId));
         }
 
         public string GetRelInscritos(RelatorioInscritosModel model)
@@ -64,7 +64,7 @@ namespace WebServiceBusiness
 
         public string GetRelAcompanhantes(RelatorioInscritosModel model)
         {
-            return RelInscritos(model.EventoId, x => x.u.Tipo == "Acompanhante");
+            return RelInscritos(model.EventoId, x => x.i.Acompanhantes > 0);
         }
 
         public string GetRelNaoInscritos(RelatorioInscritosModel model)
@@ -118,7 +118,7 @@ namespace WebServiceBusiness
 
         private static string RelInscritos(int eventoId, Func<(InscricaoModel i, Usuario u), bool> onde)
         {
-            return Relatorio(Inscritos(eventoId).Where(onde).Select(x => new { x.u.Nome, x.u.Cpf, x.u.Email, x.u.Categoria, x.i.Data, x.i.Valor, x.i.Paga, x.i.Presente }));
+            return Relatorio(Inscritos(eventoId).Where(onde).Select(x => new { x.u.Nome, x.u.Cpf, x.u.Email, x.u.Categoria, x.i.Data, x.i.Valor, x.i.Paga, x.i.Presente, x.i.Acompanhantes }));
         }
 
         private static IEnumerable<(InscricaoModel i, Usuario u)> Inscritos(int eventoId)
