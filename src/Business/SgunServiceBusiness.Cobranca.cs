@@ -4,7 +4,6 @@ namespace WebServiceBusiness
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using System.Text;
     using Business.Business;
     using Data.Entities;
     using Newtonsoft.Json;
@@ -306,11 +305,9 @@ namespace WebServiceBusiness
             var codigo = Digitos(b.Banco, 3) + "9" + (((c.DataVencimento - new DateTime(1997, 10, 7)).Days - 1000) % 9000 + 1000) + ((c.Valor - c.ValorPago) * 100).ToString("0000000000") + livre;
             codigo = codigo.Insert(4, Dv(codigo, false) + "");
             Func<string, string> campo = s => (s + Dv(s, true)).Insert(5, ".") + " ";
-            var nome = c.Token + ".html";
-            GravarArquivo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Arquivos", "Boletos"), nome, Encoding.UTF8.GetBytes(
+            return Publicar("Boletos", c.Token + ".html", caminho => File.WriteAllText(caminho,
                 $"<meta charset=\"utf-8\"><p>{b.Nome} {b.Cnpj}<br>{DataStore.Get<Usuario>(c.UsuarioId)?.Nome}<br>{c.DataVencimento:dd/MM/yyyy} R$ {c.Valor - c.ValorPago:0.00} {c.NossoNumero}<br>"
                 + campo(codigo.Substring(0, 4) + livre.Substring(0, 5)) + campo(livre.Substring(5, 10)) + campo(livre.Substring(15)) + codigo[4] + " " + codigo.Substring(5, 14) + $"<br>{codigo}</p>"));
-            return "/Arquivos/Boletos/" + nome;
         }
 
         private static string Digitos(string texto, int tamanho)
