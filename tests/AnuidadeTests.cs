@@ -15,7 +15,8 @@ namespace Tests
 
         public AnuidadeTests()
         {
-            DataStore.Insert(new Usuario { Nome = "Ana", Cpf = "111", Socio = true, CategoriaFutura = 3 });
+            DataStore.Insert(new Usuario());
+            Service.UpdateUserJson(new UsuarioUpdateModel { Id = 1, Nome = "Ana", Cpf = "111", Socio = true, CategoriaFutura = 3 });
             DataStore.Insert(new Usuario { Nome = "Bia", Cpf = "222" });
             Service.AddAnuidadeJson(new AnuidadeModel());
             Service.AddAnuidadeCategoriaPrazoJson(new AnuidadeCategoriaPrazoAddModel { AnuidadeId = 1, Valor = 300 });

@@ -39,9 +39,11 @@ namespace Tests
         [Fact]
         public void CobrancaManualEletronica()
         {
-            Service.SaveCobrancaManualEletronicoJson(new CobrancaManualEletronico { UsuarioId = 1 });
+            Service.SaveCobrancaManualEletronicoJson(new CobrancaManualEletronico { UsuarioId = 1, Valor = 5 });
             Service.UpdateCobrancaManualEletronicoJson(new CobrancaManualEletronico { Id = 1, Valor = 8 });
             Assert.Equal(8, DataStore.Get<CobrancaModel>(2).Valor);
+            DataStore.Insert(new BeneficiarioBoletoModel { Nome = "B" });
+            Assert.Contains("B <br>Rui 1<br>", File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + Service.GetBoletoResponsavelManualEletronicoJson(new BoletoManualSgun { CobrancaId = 2, Nome = "Rui", Documento = "1" })));
         }
 
         [Fact]

@@ -35,12 +35,15 @@ namespace Tests
         {
             DataStore.Insert(new AssociadoModel { Ativo = true });
             DataStore.Insert(new AssociadoModel());
-            DataStore.Insert(new Usuario { SituacaoDocumentoNaoAssociado = "Pendente" });
+            DataStore.Insert(new Usuario());
             var um = new List<int> { 1 };
             Service.UpdateAssociadoJson(new AssociadoUpdateModel { UsuarioId = 1, AssociadosIds = um, NaoAssociadosIds = um });
             Assert.Single(Service.GetAssociadosByUsuarioJson(1));
             Assert.Single(Service.GetNaoAssociadosEAssociadosJson().Associados);
+            Assert.Single(Service.GetNaoAssociadosSemDocumentacaoJson(new ListModel()).Items);
+            new WebServiceBusiness.SgunServiceBusiness(false).GravaDocumentoResidente(new GravaDocumentoResidenteModel { UsuarioId = 1, Arquivo = "AQID" }, Pasta);
             Assert.Single(Service.GetNaoAssociadosComPendenciaJson(new ListModel()).Items);
+            Assert.Empty(Service.GetNaoAssociadosSemDocumentacaoJson(new ListModel()).Items);
         }
 
         [Fact]

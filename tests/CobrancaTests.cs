@@ -14,7 +14,7 @@ namespace Tests
         public CobrancaTests()
         {
             DataStore.Insert(new Usuario { Nome = "Ana" });
-            _token = Service.SaveNewCobrancaJson(new CobrancaNovaModel { UsuarioId = 1, Valor = 150.5m }).Token;
+            _token = Service.SaveNewCobrancaJson(new CobrancaNovaModel { UsuarioId = 1, Valor = 150.5m, InscricaoId = 1, DataVencimento = new DateTime(2030, 1, 1) }).Token;
         }
 
         [Fact]
@@ -48,12 +48,9 @@ namespace Tests
             DataStore.Insert(new BeneficiarioBoletoModel { Banco = "001" });
             DataStore.Insert(new BeneficiarioBoletoModel { Banco = "237", Agencia = "1234-5", Conta = "0012345-6", Carteira = "09" });
             DataStore.Insert(new InscricaoModel { EventoId = 7 });
+            DataStore.Insert(new BeneficiariosBoletoEventoModel { EventoId = 7, BeneficiarioId = 1 });
             DataStore.Insert(new BeneficiariosBoletoEventoModel { EventoId = 7, BeneficiarioId = 2 });
-            DataStore.Update<CobrancaModel>(1, c =>
-            {
-                c.DataVencimento = new DateTime(2030, 1, 1);
-                c.InscricaoId = 1;
-            });
+            Service.SaveBeneficiarioBoletoInscricaoStatusJson(1, 2);
             Assert.Contains("23791.23405 90000.000001 01001.234507 4 27740000015050", File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + Service.GenerateSegundaViaBoletoJson(_token)));
             Service.GenerateNovaViaBoletoByIdJson(1);
             Assert.Equal(DateTime.Today.AddDays(5), Service.GetCobrancaJson(1).DataVencimento);

@@ -16,7 +16,7 @@ namespace Tests
         {
             DataStore.Insert(new Usuario { Nome = "Ana", Cpf = "1" });
             DataStore.Insert(new Usuario { Nome = "Bia", Cpf = "2", Senha = "h" });
-            DataStore.Insert(new EventoModel { Nome = "X", PontuacaoCna = 9 });
+            DataStore.Insert(new EventoModel { Nome = "X", PontuacaoCna = 9, InscricoesAbertas = true });
             DataStore.Insert(new EventoCategoriaPrazoModel { EventoId = 1, Prazo = DateTime.Today, Valor = 100 });
             DataStore.Insert(new CupomModel { Codigo = "C", Desconto = 10, DataFim = DateTime.MaxValue });
             Service.AddInscricaoJson(new AddInscricaoModel { UsuarioId = 1, EventoId = 1, CodigoCupom = "C" });
@@ -76,6 +76,8 @@ namespace Tests
             Assert.Contains("Ana", Service.GetUsuarioSGEByCpfJson("1"));
             Erro(Service.GetUsuarioSGEByCpfJson("9"));
             Assert.Equal("2", Service.GetCodigoInscricaoBySGEIdJson(7));
+            Assert.Equal("[]", Service.GetCursosDisponiveisByEventoSGEJson(new EventoCredencialModel { Cpf = "1" }));
+            Assert.Contains("X", Service.GetCursosDisponiveisByEventoSGEJson(new EventoCredencialModel { Cpf = "9" }));
         }
     }
 }

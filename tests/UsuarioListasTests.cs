@@ -12,7 +12,7 @@ namespace Tests
     {
         public UsuarioListasTests()
         {
-            DataStore.Insert(new Usuario { Cpf = "111", Agregado = true, CategoriaAgregado = 7 });
+            DataStore.Insert(new Usuario { Cpf = "111" });
         }
 
         [Fact]
@@ -34,11 +34,25 @@ namespace Tests
         [Fact]
         public void AgregadoAprovado()
         {
+            Service.UpdateUserJson(new UsuarioUpdateModel { Id = 1, Agregado = true, AgregadoAte = DateTime.Today.AddDays(-1), CategoriaAgregado = 7, CategoriaAposAgregado = 4 });
             Sucesso(new SgunServiceBusiness(false).GravaDocumentoResidente(new GravaDocumentoResidenteModel { UsuarioId = 1, Arquivo = "AQID" }, Pasta));
             Assert.Equal(1, Service.GetAgregadosComPendenciaJson(new ListModel()).Total);
             Sucesso(Service.ValidaArquivoResidenteJson(new ValidacaoDocumentoModel { Id = 1 }));
             Service.AtualizarAgregadosJson();
             Assert.Equal(7, DataStore.Get<Usuario>(1).Categoria);
+            Service.UpdateAssociacaoAgregadosJson("");
+            Assert.Equal(4, DataStore.Get<Usuario>(1).Categoria);
+        }
+
+        [Fact]
+        public void Residentes()
+        {
+            DataStore.Insert(new Usuario());
+            Service.SaveResidenciaJson(new InstituicaoResidenciaModel { Id = 1, InstituicaoResidencia = "H" });
+            Service.SaveResidenciaJson(new InstituicaoResidenciaModel { Id = 2, InstituicaoResidencia = "H" });
+            new SgunServiceBusiness(false).GravaDocumentoResidente(new GravaDocumentoResidenteModel { UsuarioId = 1, Arquivo = "AQID" }, Pasta);
+            Assert.Equal(1, Assert.Single(Service.GetUsuariosComPendenciaJson(new ListModel()).Items).Id);
+            Assert.Equal(2, Assert.Single(Service.GetUsuariosSemDocumentacaoJson(new ListModel()).Items).Id);
         }
 
         [Fact]

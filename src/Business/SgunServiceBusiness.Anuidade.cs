@@ -65,8 +65,9 @@ namespace WebServiceBusiness
             {
                 return Erro("Anuidade não encontrada!");
             }
-            Planilha.Gravar(Path.Combine(path, "Anuidades_" + anuidadeId + ".xlsx"), GetListAnuidadeGeradaByAnuidadeId(anuidadeId).Select(a => new { a.Nome, a.Cpf, a.Ano, a.Valor, a.Paga, a.DataPagamento }));
-            return "/Arquivos/Anuidade/Anuidades_" + anuidadeId + ".xlsx";
+            var arquivo = Path.Combine(path, "Anuidades_" + anuidadeId + ".xlsx");
+            Planilha.Gravar(arquivo, GetListAnuidadeGeradaByAnuidadeId(anuidadeId).Select(a => new { a.Nome, a.Cpf, a.Ano, a.Valor, a.Paga, a.DataPagamento }));
+            return "/" + new Uri(AppDomain.CurrentDomain.BaseDirectory).MakeRelativeUri(new Uri(arquivo));
         }
 
         public AnuidadeModel GetAnuidadeById(int id)
@@ -401,7 +402,7 @@ namespace WebServiceBusiness
                 return null;
             }
             var gerada = DataStore.Insert(new AnuidadeGeradaModel { AnuidadeId = anuidade.Id, UsuarioId = usuario.Id, Nome = usuario.Nome, Cpf = usuario.Cpf, Ano = anuidade.Ano, Valor = valor.Value });
-            var cobranca = NovaCobranca(usuario.Id, valor.Value, "Anuidade " + anuidade.Ano, 0, gerada.Id);
+            var cobranca = NovaCobranca(usuario.Id, valor.Value, "Anuidade " + anuidade.Ano, 0, gerada.Id, anuidade.DataVencimento);
             DataStore.Update<AnuidadeGeradaModel>(gerada.Id, a => a.CobrancaId = cobranca.Id);
             return cobranca;
         }
@@ -423,6 +424,7 @@ namespace WebServiceBusiness
         private static string ExcluirAnuidadesGeradas(IEnumerable<int> ids, bool comPagamento)
         {
             var cobrancas = DataStore.List<AnuidadeGeradaModel>().Where(a => ids.Contains(a.Id) && (comPagamento || !a.Paga)).Select(a => a.CobrancaId).ToList();
+            DataStore.Delete<PagamentoModel>(p => cobrancas.Contains(p.CobrancaId));
             DataStore.Delete<CobrancaModel>(c => cobrancas.Contains(c.Id));
             return DataStore.Delete<AnuidadeGeradaModel>(a => cobrancas.Contains(a.CobrancaId)) == 0 ? Erro("Nenhuma anuidade gerada excluída!") : Sucesso("Anuidades geradas excluídas!");
         }

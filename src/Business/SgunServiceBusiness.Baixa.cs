@@ -22,14 +22,13 @@ namespace WebServiceBusiness
 
         public bool UpdateCobrancaManualEletronico(CobrancaManualEletronico model)
         {
-            var m = DataStore.Update<CobrancaManualEletronico>(model.Id, x => x.Valor = model.Valor);
-            return m != null && DataStore.Update<CobrancaModel>(m.CobrancaId, c => c.Valor = model.Valor) != null;
+            var m = DataStore.Update<CobrancaManualEletronico>(model.Id, x => { x.Valor = model.Valor; x.Descricao = model.Descricao; });
+            return m != null && DataStore.Update<CobrancaModel>(m.CobrancaId, c => { c.Valor = model.Valor; c.Descricao = model.Descricao; }) != null;
         }
 
         public string GetBoletoResponsavelManualEletronico(BoletoManualSgun model)
         {
-            var c = DataStore.Update<CobrancaModel>(model.CobrancaId, x => x.NossoNumero = x.NossoNumero ?? x.Id.ToString("D11"));
-            return c == null ? Erro("Cobrança não encontrada!") : Documento("Boleto", $"{model.Nome} {model.Documento}<p>{c.Descricao}<p>Nosso número {c.NossoNumero}, vencimento {c.DataVencimento:dd/MM/yyyy}, valor {c.Valor - c.ValorPago:N2}");
+            return Boleto(DataStore.Get<CobrancaModel>(model.CobrancaId), false, model.Nome + " " + model.Documento);
         }
 
         public List<CobrancaModel> GetCobrancasManualEletronicoForUpdate()
@@ -109,7 +108,8 @@ namespace WebServiceBusiness
         public ValorCreditoInscricaoModel GetValorCreditoInscricao(ValorCreditoInscricaoModel model)
         {
             var i = DataStore.Get<InscricaoModel>(model.InscricaoId);
-            return i == null ? null : new ValorCreditoInscricaoModel { InscricaoId = i.Id, Valor = i.Paga ? 0 : Math.Min(Credito(i.UsuarioId), i.Valor) };
+            var c = DataStore.Get<CobrancaModel>(i?.CobrancaId ?? 0);
+            return i == null ? null : new ValorCreditoInscricaoModel { InscricaoId = i.Id, Valor = i.Paga ? 0 : Math.Min(Credito(i.UsuarioId), c?.Valor - c?.ValorPago ?? i.Valor) };
         }
 
         #region InscricaoPresenca

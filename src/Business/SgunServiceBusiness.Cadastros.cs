@@ -16,12 +16,12 @@ namespace WebServiceBusiness
 
         public ListModel<ListaResidentePendenteModel> GetNaoAssociadosComPendencia(ListModel model)
         {
-            return Paginar(model, NaoAssociados(model, "Pendente").Select(Converter<ListaResidentePendenteModel>));
+            return Paginar(model, NaoAssociados(model, true).Select(Converter<ListaResidentePendenteModel>));
         }
 
         public ListModel<UsuarioModel> GetNaoAssociadosSemDocumentacao(ListModel model)
         {
-            return Paginar(model, NaoAssociados(model, null).Select(u => ModeloUsuario(u)));
+            return Paginar(model, NaoAssociados(model, false).Select(u => ModeloUsuario(u)));
         }
 
         public string UpdateAssociado(AssociadoUpdateModel model)
@@ -262,9 +262,9 @@ namespace WebServiceBusiness
             return DataStore.Delete(onde) > 0 ? Sucesso("Item removido!") : Erro("O Id é inválido!");
         }
 
-        private static IEnumerable<Usuario> NaoAssociados(ListModel model, string situacao)
+        private static IEnumerable<Usuario> NaoAssociados(ListModel model, bool pendente)
         {
-            return DataStore.List<Usuario>().Where(u => u.NaoAssociadosIds?.Count > 0 && u.SituacaoDocumentoNaoAssociado == situacao && Contem(u.Nome, model.Search));
+            return DataStore.List<Usuario>().Where(u => u.NaoAssociadosIds?.Count > 0 && (u.DocumentoResidente != null) == pendente && !u.DocumentoAprovado && Contem(u.Nome, model.Search));
         }
         #endregion
     }

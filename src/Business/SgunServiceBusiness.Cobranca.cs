@@ -41,7 +41,7 @@ namespace WebServiceBusiness
 
         public RetornoProcessoDePagamentoModel SaveCobranca(ref CobrancaNovaModel cobranca)
         {
-            var c = DataStore.Get<Usuario>(cobranca.UsuarioId) == null ? null : NovaCobranca(cobranca.UsuarioId, cobranca.Valor, cobranca.Descricao, cobranca.InscricaoId, cobranca.AnuidadeGeradaId);
+            var c = DataStore.Get<Usuario>(cobranca.UsuarioId) == null ? null : NovaCobranca(cobranca.UsuarioId, cobranca.Valor, cobranca.Descricao, cobranca.InscricaoId, cobranca.AnuidadeGeradaId, cobranca.DataVencimento);
             return new RetornoProcessoDePagamentoModel { Sucesso = c != null, Token = c?.Token, Mensagem = c == null ? "Usuário não encontrado!" : "Cobrança salva!" };
         }
 
@@ -290,11 +290,12 @@ namespace WebServiceBusiness
             return r == null ? c.LinkBoleto : r.Sucesso ? r.UrlBoleto : Erro(r.Mensagem);
         }
 
-        private string Boleto(CobrancaModel c, bool nova)
+        private string Boleto(CobrancaModel c, bool nova, string pagador = null)
         {
-            var evento = DataStore.Get<InscricaoModel>(c?.InscricaoId ?? 0)?.EventoId;
-            var anuidade = DataStore.Get<AnuidadeGeradaModel>(c?.AnuidadeGeradaId ?? 0)?.AnuidadeId;
-            var vinculo = DataStore.List<BeneficiariosBoletoEventoModel>().Find(v => v.EventoId == evento)?.BeneficiarioId ?? DataStore.List<BeneficiariosBoletoAnuidadeModel>().Find(v => v.AnuidadeId == anuidade)?.BeneficiarioId;
+            var inscricao = DataStore.Get<InscricaoModel>(c?.InscricaoId ?? 0);
+            var gerada = DataStore.Get<AnuidadeGeradaModel>(c?.AnuidadeGeradaId ?? 0);
+            var vinculo = DataStore.List<BeneficiariosBoletoEventoModel>().OrderBy(v => v.Id != inscricao?.BeneficiarioBoletoEventoId).FirstOrDefault(v => v.EventoId == inscricao?.EventoId)?.BeneficiarioId
+                ?? DataStore.List<BeneficiariosBoletoAnuidadeModel>().OrderBy(v => v.Id != gerada?.BeneficiarioBoletoAnuidadeId).FirstOrDefault(v => v.AnuidadeId == gerada?.AnuidadeId)?.BeneficiarioId;
             var b = DataStore.Get<BeneficiarioBoletoModel>(vinculo ?? 0) ?? DataStore.List<BeneficiarioBoletoModel>().FirstOrDefault();
             if (Recusa(c) != null || b == null)
             {
@@ -306,7 +307,7 @@ namespace WebServiceBusiness
             codigo = codigo.Insert(4, Dv(codigo, false) + "");
             Func<string, string> campo = s => (s + Dv(s, true)).Insert(5, ".") + " ";
             return Publicar("Boletos", c.Token + ".html", caminho => File.WriteAllText(caminho,
-                $"<meta charset=\"utf-8\"><p>{b.Nome} {b.Cnpj}<br>{DataStore.Get<Usuario>(c.UsuarioId)?.Nome}<br>{c.DataVencimento:dd/MM/yyyy} R$ {c.Valor - c.ValorPago:0.00} {c.NossoNumero}<br>"
+                $"<meta charset=\"utf-8\"><p>{b.Nome} {b.Cnpj}<br>{pagador ?? DataStore.Get<Usuario>(c.UsuarioId)?.Nome}<br>{c.DataVencimento:dd/MM/yyyy} R$ {c.Valor - c.ValorPago:0.00} {c.NossoNumero}<br>"
                 + campo(codigo.Substring(0, 4) + livre.Substring(0, 5)) + campo(livre.Substring(5, 10)) + campo(livre.Substring(15)) + codigo[4] + " " + codigo.Substring(5, 14) + $"<br>{codigo}</p>"));
         }
 

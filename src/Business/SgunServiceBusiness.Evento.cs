@@ -390,7 +390,7 @@ namespace WebServiceBusiness
 
         private static InscricaoModel InscricaoBrinde(VerificaBrindeModel model)
         {
-            var usuario = Lista<Usuario>(u => u.Cpf == model.Cpf).FirstOrDefault();
+            var usuario = UsuarioPorCpf(model.Cpf);
             return Lista<InscricaoModel>(i => i.UsuarioId == usuario?.Id && i.EventoId == model.EventoId && i.ProdutoBrindeId == 0).FirstOrDefault();
         }
 

@@ -65,7 +65,9 @@ namespace WebServiceBusiness
 
         public string GetCursosDisponiveisByEvento(EventoCredencialModel model)
         {
-            return JsonConvert.SerializeObject(DataStore.List<EventoModel>().Where(c => c.Id != model.EventoId && c.InscricoesAbertas));
+            var usuarioId = model.UsuarioId > 0 ? model.UsuarioId : UsuarioPorCpf(model.Cpf)?.Id;
+            var inscritos = DataStore.List<InscricaoModel>().Where(i => i.UsuarioId == usuarioId).Select(i => i.EventoId).ToList();
+            return JsonConvert.SerializeObject(DataStore.List<EventoModel>().Where(c => c.Id != model.EventoId && c.InscricoesAbertas && !inscritos.Contains(c.Id)));
         }
 
         public string GetUsuarioSGEByCpf(string model)

@@ -117,6 +117,11 @@ namespace WebServiceBusiness
                 u.Categoria = model.Categoria;
                 u.Tipo = model.Tipo;
                 u.Socio = model.Socio;
+                u.Agregado = model.Agregado;
+                u.AgregadoAte = model.AgregadoAte;
+                u.CategoriaAgregado = model.CategoriaAgregado;
+                u.CategoriaAposAgregado = model.CategoriaAposAgregado;
+                u.CategoriaFutura = model.CategoriaFutura;
             });
         }
 

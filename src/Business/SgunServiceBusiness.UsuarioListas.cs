@@ -273,7 +273,7 @@ namespace WebServiceBusiness
         {
             var lidas = GetListObservacoesLidas(model).Select(l => l.ObservacaoId).ToList();
             return GetListObservacoesUser(model.UsuarioId).Where(o => !lidas.Contains(o.Id))
-                .Select(o => new ObservacoesLidasModel { ObservacaoId = o.Id, UsuarioId = o.UsuarioId }).ToList();
+                .Select(o => new ObservacoesLidasModel { ObservacaoId = o.Id, UsuarioId = o.UsuarioId, Texto = o.Texto }).ToList();
         }
 
         public int GetTotalObservacoes(ObservacoesLidasModel model)
@@ -295,7 +295,7 @@ namespace WebServiceBusiness
 
         private static ListModel<T> Residentes<T>(ListModel model, bool? agregado, bool pendente)
         {
-            return Paginar(model, Filtrar(null, model.Search, false).Where(u => (agregado != false && u.Agregado || agregado != true && u.Residente && !u.Agregado) && (u.DocumentoResidente != null) == pendente && !u.DocumentoAprovado)
+            return Paginar(model, Filtrar(null, model.Search, false).Where(u => (agregado != false && u.Agregado || agregado != true && !string.IsNullOrEmpty(u.InstituicaoResidencia) && !u.Agregado) && (u.DocumentoResidente != null) == pendente && !u.DocumentoAprovado)
                 .Select(u => Converter<T>(ModeloUsuario(u))));
         }
     }

@@ -107,7 +107,7 @@ namespace WebServiceBusiness
             return motivo == null ? cupom : null;
         }
 
-        private static CobrancaModel NovaCobranca(int usuarioId, decimal valor, string descricao, int inscricaoId, int anuidadeGeradaId)
+        private static CobrancaModel NovaCobranca(int usuarioId, decimal valor, string descricao, int inscricaoId, int anuidadeGeradaId, DateTime vencimento = default(DateTime))
         {
             return DataStore.Insert(new CobrancaModel
             {
@@ -117,7 +117,7 @@ namespace WebServiceBusiness
                 Descricao = descricao,
                 InscricaoId = inscricaoId,
                 AnuidadeGeradaId = anuidadeGeradaId,
-                DataVencimento = DateTime.Today.AddDays(5),
+                DataVencimento = vencimento == default(DateTime) ? DateTime.Today.AddDays(5) : vencimento,
                 Status = valor > 0 ? "Aberta" : "Paga"
             });
         }

@@ -9,7 +9,6 @@ namespace Data.Entities
         public int CargoId { get; set; }
         public List<int> AssociadosIds { get; set; }
         public List<int> NaoAssociadosIds { get; set; }
-        public string SituacaoDocumentoNaoAssociado { get; set; }
         public string DeviceToken { get; set; }
         public bool PermissaoCalendario { get; set; }
     }

@@ -109,7 +109,6 @@ namespace Data.Entities
 {
     public partial class Usuario
     {
-        public bool Residente { get; set; }
         public string DocumentoResidente { get; set; }
         public bool DocumentoAprovado { get; set; }
         public string MotivoReprovacao { get; set; }
