@@ -46,7 +46,7 @@ namespace Tests
             Assert.Null(Service.GenerateAnuidadeUnicaJson(new GeraAnuidadeModel { AnuidadeId = 1, UsuarioId = 1 }));
             Assert.True(Service.GenerateAnuidadeUnicaJson(new GeraAnuidadeModel { AnuidadeId = 1, UsuarioId = 2 }).Sucesso);
             Assert.Equal(300, Service.GetListAnuidadeGeradaByUsuarioIdJson(2).Single().Valor);
-            DataStore.Update<AnuidadeGeradaModel>(1, a => a.Paga = true);
+            Service.BaixaPagamentoParcialJson(new BaixaAvulsaModel { CobrancaId = 1, Valor = 10 });
             Service.DeleteListAnuidadeGeradaJson(new[] { 1, 2 });
             Assert.Single(DataStore.List<CobrancaModel>());
             Service.DeleteListAnuidadeGeradaWithPagamentoJson(new[] { 1 });

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Business.Utils;
 using Data.Entities;
 using SgunModels.Models;
 using WebServiceBusiness;
@@ -54,6 +55,21 @@ namespace Tests
             Service.LiberarInscricaoJson(_bia);
             Service.ReceberCrachaEmCasaJson(new ReceberCrachaEmCasaModel { UsuarioId = 2, EventoId = 1 });
             Assert.Contains("Bia", Service.GetCredencialEmCasaJson(_bia));
+        }
+
+        [Fact]
+        public void ImportaInscritosEEnviaEmails()
+        {
+            Planilha.Gravar(Pasta + "/i.xlsx", new[] { new { Cpf = "2" } });
+            var planilha = new UploadInscritosModel { EventoId = 9, Arquivo = Convert.ToBase64String(File.ReadAllBytes(Pasta + "/i.xlsx")) };
+            Erro(_negocio.UploadInscritos(planilha, Pasta));
+            planilha.EventoId = 1;
+            Sucesso(_negocio.UploadInscritos(planilha, Pasta));
+            Service.SaveUserAtualizacaoJson(new AtualizacaoUserModel { Id = 2, Email = "bia@x.com" });
+            Service.BaixaPagamentosJson(1);
+            Service.BaixaPagamentosJson(2);
+            Sucesso(Service.SendEmailsInscricoesPagaJson());
+            Assert.True(DataStore.Get<InscricaoModel>(2).Liberada && DataStore.Get<InscricaoModel>(2).EmailEnviado);
         }
 
         [Fact]

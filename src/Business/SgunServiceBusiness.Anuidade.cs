@@ -423,7 +423,7 @@ namespace WebServiceBusiness
 
         private static string ExcluirAnuidadesGeradas(IEnumerable<int> ids, bool comPagamento)
         {
-            var cobrancas = DataStore.List<AnuidadeGeradaModel>().Where(a => ids.Contains(a.Id) && (comPagamento || !a.Paga)).Select(a => a.CobrancaId).ToList();
+            var cobrancas = DataStore.List<AnuidadeGeradaModel>().Where(a => ids.Contains(a.Id) && (comPagamento || !a.Paga && !DataStore.List<PagamentoModel>().Any(p => p.CobrancaId == a.CobrancaId))).Select(a => a.CobrancaId).ToList();
             DataStore.Delete<PagamentoModel>(p => cobrancas.Contains(p.CobrancaId));
             DataStore.Delete<CobrancaModel>(c => cobrancas.Contains(c.Id));
             return DataStore.Delete<AnuidadeGeradaModel>(a => cobrancas.Contains(a.CobrancaId)) == 0 ? Erro("Nenhuma anuidade gerada excluída!") : Sucesso("Anuidades geradas excluídas!");

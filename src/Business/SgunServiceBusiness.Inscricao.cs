@@ -103,7 +103,7 @@ namespace WebServiceBusiness
 
         public string SendEmailsInscricoesPaga()
         {
-            foreach (var x in Inscritos(i => i.Paga && !i.EmailEnviado))
+            foreach (var x in Inscritos(i => i.Paga && !i.EmailEnviado).Where(x => !string.IsNullOrEmpty(x.U.Email)))
             {
                 EnviarEmail(x.U.Email, "Inscrição paga", x.E.Nome);
                 DataStore.Update<InscricaoModel>(x.I.Id, i => i.EmailEnviado = true);
@@ -235,8 +235,7 @@ namespace WebServiceBusiness
 
         public string UploadInscritos(UploadInscritosModel model, string serverPath)
         {
-            UsuariosPlanilha(model.Arquivo).ForEach(u => LiberarInscricao(new UsuarioLiberadoEventoModel { UsuarioId = u.Id, EventoId = model.EventoId }));
-            return Sucesso("Inscritos importados!");
+            return UsuariosPlanilha(model.Arquivo).Count(u => LiberarInscricao(new UsuarioLiberadoEventoModel { UsuarioId = u.Id, EventoId = model.EventoId }).Contains("Success")) > 0 ? Sucesso("Inscritos importados!") : Erro("Nenhum inscrito importado!");
         }
 
         public string UploadPresencas(UploadPresencasModel model, string serverPath)
