@@ -423,7 +423,8 @@ namespace WebServiceBusiness
 
         private static string ExcluirAnuidadesGeradas(IEnumerable<int> ids, bool comPagamento)
         {
-            var cobrancas = DataStore.List<AnuidadeGeradaModel>().Where(a => ids.Contains(a.Id) && (comPagamento || !a.Paga && !DataStore.List<PagamentoModel>().Any(p => p.CobrancaId == a.CobrancaId))).Select(a => a.CobrancaId).ToList();
+            var cobrancasComPagamento = DataStore.List<PagamentoModel>().Select(p => p.CobrancaId).ToList();
+            var cobrancas = DataStore.List<AnuidadeGeradaModel>().Where(a => ids.Contains(a.Id) && (comPagamento || !a.Paga && !cobrancasComPagamento.Contains(a.CobrancaId))).Select(a => a.CobrancaId).ToList();
             DataStore.Delete<PagamentoModel>(p => cobrancas.Contains(p.CobrancaId));
             DataStore.Delete<CobrancaModel>(c => cobrancas.Contains(c.Id));
             return DataStore.Delete<AnuidadeGeradaModel>(a => cobrancas.Contains(a.CobrancaId)) == 0 ? Erro("Nenhuma anuidade gerada excluída!") : Sucesso("Anuidades geradas excluídas!");
