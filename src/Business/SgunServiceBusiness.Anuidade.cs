@@ -6,12 +6,10 @@ namespace WebServiceBusiness
     using System.Linq;
     using System.Text;
     using System.Xml.Linq;
-    using Business.Business;
     using Business.Utils;
     using Data.Entities;
     using Newtonsoft.Json;
     using SgunModels.Models;
-    using SgunModels.Reports;
 
     public partial class SgunServiceBusiness
     {

@@ -5,10 +5,8 @@ namespace WebServiceBusiness
     using System.IO;
     using System.Linq;
     using System.Text;
-    using Business.Business;
     using Data.Entities;
     using SgunModels.Models;
-    using SgunModels.Reports;
 
     public partial class SgunServiceBusiness
     {

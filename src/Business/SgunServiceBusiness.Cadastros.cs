@@ -4,7 +4,6 @@ namespace WebServiceBusiness
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using Business.Business;
     using Data.Entities;
     using SgunModels.Models;
     using SgunModels.Reports;

@@ -4,11 +4,9 @@ namespace WebServiceBusiness
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using Business.Business;
     using Data.Entities;
     using Newtonsoft.Json;
     using SgunModels.Models;
-    using SgunModels.Reports;
     using Stubs;
 
     public partial class SgunServiceBusiness

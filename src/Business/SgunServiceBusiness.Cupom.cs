@@ -3,10 +3,8 @@ namespace WebServiceBusiness
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Business.Business;
     using Data.Entities;
     using SgunModels.Models;
-    using SgunModels.Reports;
 
     public partial class SgunServiceBusiness
     {

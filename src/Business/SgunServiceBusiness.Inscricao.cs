@@ -3,12 +3,10 @@ namespace WebServiceBusiness
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Business.Business;
     using Business.Utils;
     using Data.Entities;
     using Newtonsoft.Json;
     using SgunModels.Models;
-    using SgunModels.Reports;
 
     public partial class SgunServiceBusiness
     {

@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-
 namespace SgunModels.Models
 {
     public class CupomAddModel : CupomModel { }
