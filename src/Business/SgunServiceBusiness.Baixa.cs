@@ -39,20 +39,20 @@ namespace WebServiceBusiness
         public string ProcessArquivoDeRetorno(CnabSendModel model, string serverPath)
         {
             byte[] conteudo;
-            List<(string n, decimal v, DateTime d)> t;
+            List<(string nossoNumero, decimal valor, DateTime data)> liquidacoes;
             try
             {
                 conteudo = Convert.FromBase64String(model.Arquivo ?? "");
-                t = (from l in Encoding.ASCII.GetString(conteudo).Split('\n')
-                     where l.Length >= 400 && l[0] == '1' && l.Substring(108, 2) == "06"
-                     select (l.Substring(70, 11).TrimStart('0'), decimal.Parse(l.Substring(253, 13)) / 100, DateTime.ParseExact(l.Substring(110, 6), "ddMMyy", null))).ToList();
+                liquidacoes = (from l in Encoding.ASCII.GetString(conteudo).Split('\n')
+                               where l.Length >= 400 && l[0] == '1' && l.Substring(108, 2) == "06"
+                               select (l.Substring(70, 11).TrimStart('0'), decimal.Parse(l.Substring(253, 13)) / 100, DateTime.ParseExact(l.Substring(110, 6), "ddMMyy", null))).ToList();
             }
             catch (FormatException)
             {
                 return Erro("Arquivo inválido!");
             }
             GravarArquivo(Path.Combine(serverPath, "Arquivos", "Retorno"), DateTime.Now.Ticks + ".ret", conteudo);
-            var linhas = t.Select(x => x.n + ": " + (Baixar(DataStore.List<CobrancaModel>().FirstOrDefault(c => c.NossoNumero?.TrimStart('0') == x.n), x.v, x.d, "Boleto") ?? "baixada")).ToList();
+            var linhas = liquidacoes.Select(x => x.nossoNumero + ": " + (Baixar(DataStore.List<CobrancaModel>().FirstOrDefault(c => c.NossoNumero?.TrimStart('0') == x.nossoNumero), x.valor, x.data, "Boleto") ?? "baixada")).ToList();
             DataStore.Insert(new CnabModel { Nome = model.Nome, Data = DateTime.Now, Linhas = linhas });
             return Sucesso("Arquivo processado! " + string.Join(" ", linhas));
         }
@@ -132,8 +132,8 @@ namespace WebServiceBusiness
 
         private static string Recibo(IEnumerable<CobrancaModel> cobrancas)
         {
-            var p = cobrancas.Where(c => c.ValorPago > 0).ToList();
-            return p.Count == 0 ? Erro("Nenhuma cobrança paga!") : Documento("Recibo", $"Recebemos de {DataStore.Get<Usuario>(p[0].UsuarioId)?.Nome}:" + string.Concat(p.Select(c => $"<p>{c.Descricao} {c.DataPagamento:dd/MM/yyyy} {c.ValorPago:N2}")) + $"<p>Total {p.Sum(c => c.ValorPago):N2}");
+            var pagas = cobrancas.Where(c => c.ValorPago > 0).ToList();
+            return pagas.Count == 0 ? Erro("Nenhuma cobrança paga!") : Documento("Recibo", $"Recebemos de {DataStore.Get<Usuario>(pagas[0].UsuarioId)?.Nome}:" + string.Concat(pagas.Select(c => $"<p>{c.Descricao} {c.DataPagamento:dd/MM/yyyy} {c.ValorPago:N2}")) + $"<p>Total {pagas.Sum(c => c.ValorPago):N2}");
         }
 
         private static string Documento(string titulo, string corpo)

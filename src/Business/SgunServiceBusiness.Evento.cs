@@ -80,8 +80,8 @@ namespace WebServiceBusiness
 
         public AssociadosNaoAssociadosModel GetListEventoAssociadoNaoAssociadoByEventoId(int eventoId)
         {
-            var u = Inscritos(i => i.EventoId == eventoId).Select(x => x.U).ToList();
-            return new AssociadosNaoAssociadosModel { Associados = GetAllAssociados().FindAll(a => u.Any(x => x.AssociadosIds?.Contains(a.Id) == true)), NaoAssociados = GetAllNaoAssociados().FindAll(a => u.Any(x => x.NaoAssociadosIds?.Contains(a.Id) == true)) };
+            var usuarios = Inscritos(i => i.EventoId == eventoId).Select(x => x.Usuario).ToList();
+            return new AssociadosNaoAssociadosModel { Associados = GetAllAssociados().FindAll(a => usuarios.Any(x => x.AssociadosIds?.Contains(a.Id) == true)), NaoAssociados = GetAllNaoAssociados().FindAll(a => usuarios.Any(x => x.NaoAssociadosIds?.Contains(a.Id) == true)) };
         }
 
         public EventoCategoriaPrazoModel GetCategoriaInscricaoToUsuarioInEvento(UsuarioAndEventoModel model)

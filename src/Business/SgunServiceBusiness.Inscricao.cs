@@ -14,7 +14,7 @@ namespace WebServiceBusiness
 
         public List<EventoModel> GetListEventosParaEmissaoCertificado(string loginUsuario)
         {
-            return Inscritos(i => i.Presente).Where(x => x.U.Login == loginUsuario).Select(x => x.E).ToList();
+            return Inscritos(i => i.Presente).Where(x => x.Usuario.Login == loginUsuario).Select(x => x.Evento).ToList();
         }
 
         public List<CertificadoModel> GetListCertificadosByEventoId(int eventoId, string loginUsuario, bool statusImpressaoCertificado)
@@ -25,7 +25,7 @@ namespace WebServiceBusiness
         public List<CertificadoModel> GetListCertificadosByListEvento(List<int> listaEventoId, string loginUsuario, bool statusImpressaoCertificado)
         {
             return Inscritos(i => i.Presente && i.CertificadoImpresso == statusImpressaoCertificado && listaEventoId.Contains(i.EventoId))
-                .Where(x => string.IsNullOrEmpty(loginUsuario) || x.U.Login == loginUsuario).Select(x => new CertificadoModel { InscricaoId = x.I.Id, Evento = x.E.Nome, Nome = x.U.Nome }).ToList();
+                .Where(x => string.IsNullOrEmpty(loginUsuario) || x.Usuario.Login == loginUsuario).Select(x => new CertificadoModel { InscricaoId = x.Inscricao.Id, Evento = x.Evento.Nome, Nome = x.Usuario.Nome }).ToList();
         }
 
         public string UpdateStatusImpressaoCertificado(int inscricaoId)
@@ -35,7 +35,7 @@ namespace WebServiceBusiness
 
         public List<InscricaoModel> GetInscricoesByLoginUsuario(string model)
         {
-            return Inscritos(i => true).Where(x => x.U.Login == model).Select(x => x.I).ToList();
+            return Inscritos(i => true).Where(x => x.Usuario.Login == model).Select(x => x.Inscricao).ToList();
         }
         #endregion
 
@@ -43,12 +43,12 @@ namespace WebServiceBusiness
 
         public List<UsuarioEventoModel> GetUserEventoByCpf(string model)
         {
-            return Inscritos(i => true).Where(x => x.U.Cpf == model).Select(x => new UsuarioEventoModel { InscricaoId = x.I.Id, Evento = x.E.Nome, Nome = x.U.Nome }).ToList();
+            return Inscritos(i => true).Where(x => x.Usuario.Cpf == model).Select(x => new UsuarioEventoModel { InscricaoId = x.Inscricao.Id, Evento = x.Evento.Nome, Nome = x.Usuario.Nome }).ToList();
         }
 
         public ListModel<UsuarioModel> GetUsersOutraFederadaByEvento(ListModelWithFilter<UsuarioFiltroModel> model)
         {
-            return Paginar(model, Inscritos(i => i.EventoId == model.Filter?.EventoId).Where(x => x.U.AplicacaoId != x.E.AplicacaoId).Select(x => ModeloUsuario(x.U)));
+            return Paginar(model, Inscritos(i => i.EventoId == model.Filter?.EventoId).Where(x => x.Usuario.AplicacaoId != x.Evento.AplicacaoId).Select(x => ModeloUsuario(x.Usuario)));
         }
 
         public string LiberarInscricao(UsuarioLiberadoEventoModel model)
@@ -81,7 +81,7 @@ namespace WebServiceBusiness
 
         public string GetUsuariosInscritoSGEBySearch(string term)
         {
-            return UsuariosSGE(term, Inscritos(i => true).Select(x => x.U));
+            return UsuariosSGE(term, Inscritos(i => true).Select(x => x.Usuario));
         }
 
         public string AddInscricaoSGE(InscricaoSGEModel model)
@@ -101,10 +101,10 @@ namespace WebServiceBusiness
 
         public string SendEmailsInscricoesPaga()
         {
-            foreach (var x in Inscritos(i => i.Paga && !i.EmailEnviado).Where(x => !string.IsNullOrEmpty(x.U.Email)))
+            foreach (var x in Inscritos(i => i.Paga && !i.EmailEnviado).Where(x => !string.IsNullOrEmpty(x.Usuario.Email)))
             {
-                EnviarEmail(x.U.Email, "Inscrição paga", x.E.Nome);
-                DataStore.Update<InscricaoModel>(x.I.Id, i => i.EmailEnviado = true);
+                EnviarEmail(x.Usuario.Email, "Inscrição paga", x.Evento.Nome);
+                DataStore.Update<InscricaoModel>(x.Inscricao.Id, i => i.EmailEnviado = true);
             }
             return Sucesso("E-mails enviados!");
         }
@@ -152,7 +152,7 @@ namespace WebServiceBusiness
         public string AtualizaInscricoesUsuarios(AtualizaInscricoesUsuariosModel model)
         {
             Inscritos(i => i.EventoId == model.EventoId && !i.Paga && !i.Liberada && i.CodigoCupom == null).ToList()
-                .ForEach(x => DataStore.Update<CobrancaModel>(x.I.CobrancaId, c => c.Valor = DataStore.Update<InscricaoModel>(x.I.Id, i => i.Valor = PrecoVigente(i.EventoId, x.U.Categoria)?.Valor ?? i.Valor).Valor));
+                .ForEach(x => DataStore.Update<CobrancaModel>(x.Inscricao.CobrancaId, c => c.Valor = DataStore.Update<InscricaoModel>(x.Inscricao.Id, i => i.Valor = PrecoVigente(i.EventoId, x.Usuario.Categoria)?.Valor ?? i.Valor).Valor));
             return Sucesso("Inscrições atualizadas!");
         }
 
@@ -163,7 +163,7 @@ namespace WebServiceBusiness
 
         public List<Guid> GetGuidsUsuariosAtualizacaoInscricoes(AtualizaInscricoesUsuariosModel model)
         {
-            return Inscritos(i => i.EventoId == model.EventoId && !i.Paga && !i.Liberada && i.CodigoCupom == null).Select(x => x.U.Guid).ToList();
+            return Inscritos(i => i.EventoId == model.EventoId && !i.Paga && !i.Liberada && i.CodigoCupom == null).Select(x => x.Usuario.Guid).ToList();
         }
 
         public InscricaoModel GetInscricaoById(int model)
@@ -173,12 +173,12 @@ namespace WebServiceBusiness
 
         public ListModel<InscricaoModel> GetInscricaoByFilter(ListModelWithFilter<InscricaoFiltroModel> model)
         {
-            return Paginar(model, Inscritos(i => model.Filter?.EventoId == i.EventoId).Where(x => Contem(x.U.Nome, model.Search)).Select(x => x.I));
+            return Paginar(model, Inscritos(i => model.Filter?.EventoId == i.EventoId).Where(x => Contem(x.Usuario.Nome, model.Search)).Select(x => x.Inscricao));
         }
 
         public string GenerateListaPresenca(string absolutePath, int eventoId)
         {
-            return DocumentoHtml(absolutePath, "<table>" + string.Concat(Inscritos(i => i.EventoId == eventoId && (i.Paga || i.Liberada)).Select(x => "<tr><td>" + x.U.Nome + "<td>" + x.U.Cpf)) + "</table>");
+            return DocumentoHtml(absolutePath, "<table>" + string.Concat(Inscritos(i => i.EventoId == eventoId && (i.Paga || i.Liberada)).Select(x => "<tr><td>" + x.Usuario.Nome + "<td>" + x.Usuario.Cpf)) + "</table>");
         }
 
         public ListModel<InscricaoModel> GetAllInscricao(ListModel model)
@@ -220,7 +220,7 @@ namespace WebServiceBusiness
 
         public List<UsuarioModel> GetUsuariosWithInscricoesPaga(int model)
         {
-            return Inscritos(i => i.EventoId == model && i.Paga).Select(x => ModeloUsuario(x.U)).ToList();
+            return Inscritos(i => i.EventoId == model && i.Paga).Select(x => ModeloUsuario(x.Usuario)).ToList();
         }
         #endregion
 
@@ -245,7 +245,7 @@ namespace WebServiceBusiness
         public string GetCertificado(CertificadoModel model, string serverPath)
         {
             var x = Inscritos(i => i.Id == model.InscricaoId && i.Presente).FirstOrDefault();
-            return x.I == null ? Erro("Inscrição sem presença!") : Certificado(x.E.Id, x.U.Nome, serverPath);
+            return x.Inscricao == null ? Erro("Inscrição sem presença!") : Certificado(x.Evento.Id, x.Usuario.Nome, serverPath);
         }
         #endregion
 
@@ -264,7 +264,7 @@ namespace WebServiceBusiness
 
         public List<EventoPontuacaoCnaModel> GetInscritosEmEventoComPontuacaoCna(int eventoId)
         {
-            return Inscritos(i => i.EventoId == eventoId && i.Presente).Select(x => new EventoPontuacaoCnaModel { Nome = x.U.Nome, Cpf = x.U.Cpf, Pontuacao = x.E.PontuacaoCna }).ToList();
+            return Inscritos(i => i.EventoId == eventoId && i.Presente).Select(x => new EventoPontuacaoCnaModel { Nome = x.Usuario.Nome, Cpf = x.Usuario.Cpf, Pontuacao = x.Evento.PontuacaoCna }).ToList();
         }
         #endregion
 
@@ -288,8 +288,8 @@ namespace WebServiceBusiness
 
         public string GetCredencialPreInscrito(EventoCredencialModel model)
         {
-            var x = Inscritos(i => i.EventoId == model.EventoId && (i.Paga || i.Liberada)).FirstOrDefault(y => model.Cpf != null && y.U.Cpf == model.Cpf || y.I.UsuarioId == model.UsuarioId && y.I.CrachaEmCasa);
-            return x.I == null ? Erro("Inscrição não encontrada!") : JsonConvert.SerializeObject(new { x.U.Nome, Evento = x.E.Nome, x.I.Acompanhantes });
+            var x = Inscritos(i => i.EventoId == model.EventoId && (i.Paga || i.Liberada)).FirstOrDefault(y => model.Cpf != null && y.Usuario.Cpf == model.Cpf || y.Inscricao.UsuarioId == model.UsuarioId && y.Inscricao.CrachaEmCasa);
+            return x.Inscricao == null ? Erro("Inscrição não encontrada!") : JsonConvert.SerializeObject(new { x.Usuario.Nome, Evento = x.Evento.Nome, x.Inscricao.Acompanhantes });
         }
 
         public string GetCredencialEmCasa(EventoUsuarioModel model)
@@ -303,7 +303,7 @@ namespace WebServiceBusiness
         public List<InscricaoModel> GetInscricoesForCongressoLiberadoByLogins(List<string> model)
         {
             var congresso = GetCongressoLiberado()?.Id;
-            return Inscritos(i => i.Liberada && i.EventoId == congresso).Where(x => model.Contains(x.U.Login) || model.Contains(x.U.Id + "")).Select(x => x.I).ToList();
+            return Inscritos(i => i.Liberada && i.EventoId == congresso).Where(x => model.Contains(x.Usuario.Login) || model.Contains(x.Usuario.Id + "")).Select(x => x.Inscricao).ToList();
         }
 
         public InscricaoLiberadaModel GetCongressoLiberadoByUsuarioId(string model)
@@ -321,7 +321,7 @@ namespace WebServiceBusiness
 
         public UsuarioModel GetUsuarioByInscricaoId(int model)
         {
-            return ModeloUsuario(Inscritos(i => i.Id == model).Select(x => x.U).FirstOrDefault());
+            return ModeloUsuario(Inscritos(i => i.Id == model).Select(x => x.Usuario).FirstOrDefault());
         }
 
         public UsuarioDadosMinimosModel GetUsuarioDadosMinimosByInscricaoId(int model)
@@ -354,7 +354,7 @@ namespace WebServiceBusiness
         }
         #endregion
 
-        private static IEnumerable<(InscricaoModel I, Usuario U, EventoModel E)> Inscritos(Func<InscricaoModel, bool> onde)
+        private static IEnumerable<(InscricaoModel Inscricao, Usuario Usuario, EventoModel Evento)> Inscritos(Func<InscricaoModel, bool> onde)
         {
             return DataStore.List<InscricaoModel>().Where(onde).Join(DataStore.List<Usuario>(), i => i.UsuarioId, u => u.Id, (i, u) => new { i, u })
                 .Join(DataStore.List<EventoModel>(), x => x.i.EventoId, e => e.Id, (x, e) => (x.i, x.u, e));

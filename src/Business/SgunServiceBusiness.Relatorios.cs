@@ -38,7 +38,7 @@ namespace WebServiceBusiness
 
         public string GetRelPalestrantes(RelatorioParticipantesModel model)
         {
-            return RelInscritos(model.EventoId, x => x.u.Tipo == "Palestrante");
+            return RelInscritos(model.EventoId, x => x.Usuario.Tipo == "Palestrante");
         }
 
         public string GetRelDoacoes(RelDoacoesModel model)
@@ -48,7 +48,7 @@ namespace WebServiceBusiness
 
         public string GetRelCertificados(RelatorioCertificadosModel model)
         {
-            return RelInscritos(model.EventoId, x => x.i.Presente);
+            return RelInscritos(model.EventoId, x => x.Inscricao.Presente);
         }
 
         public string GetRelCupons(CupomFiltroModel model)
@@ -63,12 +63,12 @@ namespace WebServiceBusiness
 
         public string GetRelAcompanhantes(RelatorioInscritosModel model)
         {
-            return RelInscritos(model.EventoId, x => x.i.Acompanhantes > 0);
+            return RelInscritos(model.EventoId, x => x.Inscricao.Acompanhantes > 0);
         }
 
         public string GetRelNaoInscritos(RelatorioInscritosModel model)
         {
-            var inscritos = Inscritos(model.EventoId).Select(x => x.u.Id).ToList();
+            var inscritos = Inscritos(model.EventoId).Select(x => x.Usuario.Id).ToList();
             return RelUsuarios(u => u.Socio && !inscritos.Contains(u.Id));
         }
 
@@ -90,8 +90,8 @@ namespace WebServiceBusiness
 
         public string GetRelFechamentoCaixa(RelatorioFechamentoCaixaModel model)
         {
-            var p = DataStore.List<PagamentoModel>().Where(x => x.Data >= model.DataInicio && x.Data < model.DataFim.AddDays(1)).ToList();
-            return Relatorio(p.Concat(p.GroupBy(x => "Total " + x.FormaPagamento).Concat(p.GroupBy(x => "Total")).Select(g => new PagamentoModel { Data = model.DataFim, FormaPagamento = g.Key, Valor = g.Sum(x => x.Valor) })));
+            var pagamentos = DataStore.List<PagamentoModel>().Where(x => x.Data >= model.DataInicio && x.Data < model.DataFim.AddDays(1)).ToList();
+            return Relatorio(pagamentos.Concat(pagamentos.GroupBy(x => "Total " + x.FormaPagamento).Concat(pagamentos.GroupBy(x => "Total")).Select(g => new PagamentoModel { Data = model.DataFim, FormaPagamento = g.Key, Valor = g.Sum(x => x.Valor) })));
         }
 
         public EstatisticasEventoModel GetEstatisticasByEvento(EstatisticasFilterModel model)
@@ -101,13 +101,13 @@ namespace WebServiceBusiness
 
         public EstatisticasAnuidadeModel GetEstatisticasByAnuidade(EstatisticasFilterModel model)
         {
-            var g = DataStore.List<AnuidadeGeradaModel>().Where(a => a.AnuidadeId == model.AnuidadeId).ToList();
-            return new EstatisticasAnuidadeModel { Total = g.Count, Pagas = g.Count(a => a.Paga), Valor = g.Sum(a => a.Valor), ValorPago = g.Where(a => a.Paga).Sum(a => a.Valor) };
+            var geradas = DataStore.List<AnuidadeGeradaModel>().Where(a => a.AnuidadeId == model.AnuidadeId).ToList();
+            return new EstatisticasAnuidadeModel { Total = geradas.Count, Pagas = geradas.Count(a => a.Paga), Valor = geradas.Sum(a => a.Valor), ValorPago = geradas.Where(a => a.Paga).Sum(a => a.Valor) };
         }
 
         private static List<EstatisticaItemModel> PorCategoria(int eventoId)
         {
-            return Inscritos(eventoId).GroupBy(x => x.u.Categoria).Select(g => new EstatisticaItemModel { Categoria = g.Key, Total = g.Count(), Pagas = g.Count(x => x.i.Paga), Presentes = g.Count(x => x.i.Presente) }).ToList();
+            return Inscritos(eventoId).GroupBy(x => x.Usuario.Categoria).Select(g => new EstatisticaItemModel { Categoria = g.Key, Total = g.Count(), Pagas = g.Count(x => x.Inscricao.Paga), Presentes = g.Count(x => x.Inscricao.Presente) }).ToList();
         }
 
         private static string RelUsuarios(Func<Usuario, bool> onde)
@@ -115,12 +115,12 @@ namespace WebServiceBusiness
             return Relatorio(DataStore.List<Usuario>().Where(onde).Select(u => new { u.Nome, u.Cpf, u.Email, u.Categoria, u.Socio }));
         }
 
-        private static string RelInscritos(int eventoId, Func<(InscricaoModel i, Usuario u), bool> onde)
+        private static string RelInscritos(int eventoId, Func<(InscricaoModel Inscricao, Usuario Usuario), bool> onde)
         {
-            return Relatorio(Inscritos(eventoId).Where(onde).Select(x => new { x.u.Nome, x.u.Cpf, x.u.Email, x.u.Categoria, x.i.Data, x.i.Valor, x.i.Paga, x.i.Presente, x.i.Acompanhantes }));
+            return Relatorio(Inscritos(eventoId).Where(onde).Select(x => new { x.Usuario.Nome, x.Usuario.Cpf, x.Usuario.Email, x.Usuario.Categoria, x.Inscricao.Data, x.Inscricao.Valor, x.Inscricao.Paga, x.Inscricao.Presente, x.Inscricao.Acompanhantes }));
         }
 
-        private static IEnumerable<(InscricaoModel i, Usuario u)> Inscritos(int eventoId)
+        private static IEnumerable<(InscricaoModel Inscricao, Usuario Usuario)> Inscritos(int eventoId)
         {
             return DataStore.List<InscricaoModel>().Where(i => i.EventoId == eventoId).Join(DataStore.List<Usuario>(), i => i.UsuarioId, u => u.Id, (i, u) => (i, u));
         }
