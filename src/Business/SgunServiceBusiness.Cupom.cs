@@ -34,7 +34,7 @@ namespace WebServiceBusiness
         public string SaveCupom(CupomModel model)
         {
             var existente = GetCupomByCode(model.Codigo);
-            return string.IsNullOrEmpty(model.Codigo) || existente != null && existente.Id != model.Id ? Erro("O código do cupom está vazio ou já existe!") : Resposta(SalvarLinha<CupomModel>(model));
+            return string.IsNullOrEmpty(model.Codigo) || existente != null && existente.Id != model.Id ? Erro("O código do cupom está vazio ou já existe!") : Resposta(SalvarLinha(model));
         }
 
         public string SaveLoteCupom(CupomModel model)
