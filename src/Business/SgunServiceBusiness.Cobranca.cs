@@ -126,7 +126,7 @@ namespace WebServiceBusiness
         {
             model.Cobranca = true;
             model.Id = GetEnderecoDeCobrancaByUsuarioId(model.UsuarioId)?.Id ?? 0;
-            return DataStore.Get<Usuario>(model.UsuarioId) == null ? Erro("Usuário não encontrado!") : Sucesso(DataStore.Save<EnderecoModel>(model) || DataStore.Insert<EnderecoModel>(model) != null ? "Endereço de cobrança salvo!" : "");
+            return DataStore.Get<Usuario>(model.UsuarioId) == null ? Erro("Usuário não encontrado!") : Sucesso(SalvarLinha<EnderecoModel>(model) ? "Endereço de cobrança salvo!" : "");
         }
         #endregion
 
